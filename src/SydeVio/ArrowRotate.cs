@@ -1,0 +1,31 @@
+using UnityEngine;
+
+// When moving in the air:
+// Update the rotation each frame to point along the velocity vector
+// Note: Requires the world gravity, which can be modified from Edit/Project Settings/Physics
+namespace SydeVio{
+public class ArrowRotate : MonoBehaviour {
+
+		public GameObject bow;
+
+
+	/// <summary>
+	/// Aims the arrow along its velocity each frame; the zero check avoids LookRotation on a zero
+	/// vector.
+	/// </summary>
+	void  Update ()
+	{
+		// Rotation "fix"
+		if (((this.transform.GetComponent<Rigidbody>()) != null)&&
+			((this.GetComponent<Rigidbody>().velocity) != Vector3.zero)){
+			this.transform.GetComponent<Rigidbody>().rotation = Quaternion.LookRotation(this.transform.GetComponent<Rigidbody>().velocity);
+			// Freezing rotation stops physics torque from fighting the rotation set above.
+			this.transform.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeRotation;
+		}
+	}
+
+	public void setBow (GameObject _bow) {
+		bow = _bow;
+	}
+}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+namespace SydeVio{
+public class ArrowStickToEnemy : MonoBehaviour
+{
+		/// <summary>
+		/// Static, so all instances share one value, and each Start resets it to 100.
+		/// </summary>
+		public static int health;
+		GameObject _object;
+
+		void Start()
+		{
+			health = 100;
+			_object = transform.root.gameObject;
+
+		}
+	void  OnCollisionEnter ( Collision coll  )
+	{
+		
+		if(coll.gameObject.CompareTag("Arrow")){
+				// Parenting makes the arrow ride along with the part it hit.
+				coll.transform.parent=gameObject.transform;
+				_object.GetComponent<EnemyHealth> ().enemyHealthValue -= health;
+
+		}
+		
+		
+	}
+
+}
+}
