@@ -7,6 +7,7 @@ namespace SydeVio{
 public class ArrowRotate : MonoBehaviour {
 
 		public GameObject bow;
+		public GameObject arrowHead;
 
 
 	/// <summary>

@@ -9,7 +9,7 @@ namespace SydeVio
 	/// <summary>
 	/// Drives one bow: drag left to pull the string, release to fire, then a new arrow is nocked
 	/// half a second later. Expects String to hold at least three points and the arrow prefab to
-	/// carry rotateArrow.
+	/// carry ArrowRotate.
 	/// </summary>
 	public class bowAndArrow : MonoBehaviour {
 		
@@ -152,7 +152,7 @@ namespace SydeVio
 				// Parented after placement, so the position set above is in world terms and kept
 				// on reparenting.
 				arrow.transform.parent = target.transform;
-				arrow.GetComponent<rotateArrow>().setBow(this.gameObject);
+				arrow.GetComponent<ArrowRotate>().setBow(this.gameObject);
 				arrowShot = false;
 				arrows-- ;
 			}
@@ -169,7 +169,7 @@ namespace SydeVio
 				arrow.transform.localPosition = target.transform.position + new Vector3(0.3f, 0, 0);	
 				arrow.transform.localRotation = Quaternion.Euler(0, 90, 0);
 				arrow.transform.parent = target.transform;
-				arrow.GetComponent<rotateArrow>().setBow(this.gameObject);
+				arrow.GetComponent<ArrowRotate>().setBow(this.gameObject);
 				arrowShot = false;
 			}
 		}
@@ -214,7 +214,7 @@ namespace SydeVio
 				arrow.transform.localPosition = pos;    				
 			}             
 			arrowPrepared = true;
-			arrow.GetComponent<rotateArrow>().arrowHead.SetActive(true);
+			arrow.GetComponent<ArrowRotate>().arrowHead.SetActive(true);
 			
 		}
 		
