@@ -25,6 +25,16 @@ namespace Host
         static partial void Samples();
         static partial void Level(int level);
 
+        // Parts that other files add to the level scene; Level(level) calls them once its common objects stand.
+        /// <summary>Registers the enemy prefabs ("Prefabs/..." and the spawner's slots); called first by every level build.</summary>
+        static partial void EnemyPrefabs();
+        /// <summary>Levels 2 to 40: "EnemySpawner" with EnemySpawner1 and its Inspector values.</summary>
+        static partial void EnemyParts(int level);
+        /// <summary>Level 41: practice's parts.</summary>
+        static partial void PracticeParts();
+        /// <summary>Level 0: survival's parts.</summary>
+        static partial void SurvivalParts();
+
         /// <summary>An object under parent (or at the root), at a local position and uniform scale.</summary>
         public static GameObject Obj(string name, GameObject parent = null, float x = 0, float y = 0, float z = 0, float scale = 1)
         {
