@@ -34,6 +34,8 @@ namespace Host
                     case UnityEngine.UI.Text x: line += $" text=\"{x.text}\""; break;
                     case SpriteRenderer r: line += $" sprite={r.sprite?.name}"; break;
                     case TextMesh m: line += $" text=\"{m.text}\" font={m.font?.name}"; break;
+                    case FBEditor _: line += $" login={B(FBEditor._isLogin)}"; break;
+                    case RotateSample _: line += $" rotation={V(t.eulerAngles)}"; break;
                 }
             return line;
         }

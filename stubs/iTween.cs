@@ -36,7 +36,7 @@ public class iTween : MonoBehaviour
 
     static void Launch(GameObject target, Hashtable args, Kind kind, Func<GameObject, Vector3> end)
     {
-        foreach (var running in target.GetComponents<iTween>()) if (running.kind == kind) Destroy(running);
+        foreach (var running in target.GetComponents<iTween>()) if (running.kind == kind) DestroyImmediate(running);
         var tween = target.AddComponent<iTween>();
         tween.kind = kind;
         tween.time = args.ContainsKey("time") ? Num(args, "time") : 1;

@@ -41,13 +41,13 @@ namespace SydeVio{
 			string language = string.Empty;
 			switch (Application.systemLanguage.ToString ()) {
 			case "Chinese":
-				// Both Chinese and ChineseSimplified store "zh-CN", whereas the language popup
-				// stores "zh-CHS" for simplified Chinese.
-				language = "zh-CN"; 
+				// Both Chinese and ChineseSimplified store "zh-CHS", the code the language popup
+				// stores for simplified Chinese.
+				language = "zh-CHS"; 
 				GameName.sprite = Chs;
 				break;
 			case "ChineseSimplified":
-				language = "zh-CN"; 
+				language = "zh-CHS"; 
 				GameName.sprite = Chs;
 				break; 
 			case "ChineseTraditional":

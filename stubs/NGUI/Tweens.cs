@@ -5,19 +5,20 @@ public abstract class UITweener : MonoBehaviour
 {
     public enum Style { Once, Loop, PingPong }
     public Style style = Style.Once;
-    public float duration = 1, delay;
-    float elapsed;
+    public float duration = 1;
+    float factor, direction = 1;
 
-    /// <summary>Plays while enabled: Once stops at the end, Loop starts over, PingPong goes back and forth.</summary>
+    /// <summary>
+    /// Plays while enabled, going on from where it stopped: Once ends at the end and switches itself
+    /// off, Loop starts over, PingPong goes back and forth.
+    /// </summary>
     void Update()
     {
-        elapsed += Time.deltaTime;
-        float t = duration <= 0 ? 1 : (elapsed - delay) / duration;
-        if (t < 0) return;
-        if (style == Style.Once && t >= 1) { Sample(1); enabled = false; elapsed = 0; return; }
-        if (style == Style.Loop) t %= 1;
-        else if (style == Style.PingPong) { t %= 2; if (t > 1) t = 2 - t; }
-        Sample(Mathf.Clamp01(t));
+        factor += (duration <= 0 ? 1 : Time.deltaTime / duration) * direction;
+        if (style == Style.Loop && factor > 1) factor %= 1;
+        else if (style == Style.PingPong && (factor > 1 || factor < 0)) { factor = factor > 1 ? 2 - factor : -factor; direction = -direction; }
+        else if (style == Style.Once && (factor >= 1 || factor <= 0)) { factor = Mathf.Clamp01(factor); enabled = false; }
+        Sample(factor);
     }
 
     protected abstract void Sample(float factor);

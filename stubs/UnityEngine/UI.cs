@@ -24,9 +24,9 @@ namespace UnityEngine
         public static string Clicked;
 
         internal static void BeginFrame() => drawing.Clear();
-        internal static void EndFrame() { Listing.Clear(); Listing.AddRange(drawing); }
+        internal static void EndFrame() { Listing.Clear(); Listing.AddRange(drawing); Clicked = null; }
 
-        public static void Label(string text) => drawing.Add("label \"" + text + "\"");
+        public static void Label(string text) => drawing.Add("label \"" + text.Replace("\n", "\\n") + "\"");
         public static bool Button(string text)
         {
             drawing.Add("button \"" + text + "\"");
