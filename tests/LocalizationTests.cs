@@ -29,5 +29,13 @@ namespace Tests
                     Assert.False(string.IsNullOrWhiteSpace(table.GetValueOrDefault(key)), code + " lacks \"" + key + "\"");
             }
         }
+
+        [Fact]
+        public void ASavedCodeWithNoTableKeepsTheStartingEnglishAndIsLogged()
+        {
+            var play = new Play("load ModePage; show JourneyLabel", "CurrentLanguage\ts zh-CN");
+            Assert.Contains("log no language table for \"zh-CN\", keeping the current language", play.Lines);
+            Assert.Contains("text=\"Journey\"", play.Last("JourneyLabel"));
+        }
     }
 }
