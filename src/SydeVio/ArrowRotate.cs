@@ -28,5 +28,11 @@ public class ArrowRotate : MonoBehaviour {
 	public void setBow (GameObject _bow) {
 		bow = _bow;
 	}
+
+	// A strike on a target or an enemy scores to the bow that shot this arrow.
+	void OnCollisionEnter (Collision coll) {
+		if (coll.gameObject.GetComponent<BullsEyeLife>() != null || coll.transform.root.GetComponent<EnemyHealth>() != null)
+			bow.GetComponent<bowAndArrow>().setPoints(50);
+	}
 }
 }

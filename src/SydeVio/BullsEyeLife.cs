@@ -28,8 +28,9 @@ namespace SydeVio
 		{
 			if (coll.gameObject.CompareTag ("Arrow"))
 			{
-				// Arrows stick in the target by becoming its children.
+				// Arrows stick in the target by becoming its children, and each one counts a hit.
 				coll.transform.parent = gameObject.transform;
+				hitNum++;
 			}
 		}
 	}

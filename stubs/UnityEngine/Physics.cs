@@ -21,6 +21,8 @@ namespace UnityEngine
         public float mass = 1;
         public bool useGravity = true, isKinematic;
         public RigidbodyConstraints constraints;
+        /// <summary>Stopped by a hit, as an arrow that sticks: still until a force or a velocity moves it again.</summary>
+        internal bool asleep;
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
         public Vector3 position { get => transform.position; set => transform.position = value; }
 
@@ -28,6 +30,7 @@ namespace UnityEngine
         public void AddForce(Vector3 force, ForceMode mode)
         {
             if (isKinematic) return;
+            asleep = false;
             switch (mode)
             {
                 case ForceMode.Force: velocity += force * (Time.fixedDeltaTime / mass); break;
@@ -44,6 +47,19 @@ namespace UnityEngine
             float dist = d.magnitude;
             if (dist > radius) return;
             AddForce(d.normalized * (force * (1 - dist / radius)), mode);
+        }
+
+        internal bool Dynamic => !isKinematic && !destroyed;
+
+        internal void Move(float dt)
+        {
+            if (asleep && velocity != Vector3.zero) asleep = false;
+            if (!Dynamic || asleep) return;
+            if (useGravity) velocity += Physics.gravity * dt;
+            if ((constraints & RigidbodyConstraints.FreezePositionX) != 0) velocity.x = 0;
+            if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) velocity.y = 0;
+            if ((constraints & RigidbodyConstraints.FreezePositionZ) != 0) velocity.z = 0;
+            if (velocity != Vector3.zero) transform.position += velocity * dt;
         }
     }
 
@@ -110,7 +126,73 @@ namespace UnityEngine
         static IEnumerable<Collider> Colliders() =>
             Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled);
 
-        /// <summary>One fixed step: bodies move, then pairs that begin to touch are told.</summary>
-        internal static void Simulate() { }
+        /// <summary>How far a body may move between two contact checks, so that a fast arrow does not pass through a target.</summary>
+        const float MaxMove = 0.05f;
+        static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
+        /// <summary>One fixed step: bodies move, then pairs that begin to touch are told; fast bodies take it in slices.</summary>
+        internal static void Simulate()
+        {
+            var bodies = Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Rigidbody>()).ToList();
+            float fastest = bodies.Select(b => b.velocity.magnitude).DefaultIfEmpty(0).Max() * Time.fixedDeltaTime;
+            int slices = Math.Max(1, (int)Math.Ceiling(fastest / MaxMove));
+            for (int i = 0; i < slices; i++)
+            {
+                foreach (var b in bodies) b.Move(Time.fixedDeltaTime / slices);
+                Contacts();
+            }
+        }
+
+        /// <summary>
+        /// Pairs of colliders of different bodies that overlap now and did not before are told, where one
+        /// has a body that physics moves. A solid hit stops the moving bodies: they stay where they struck,
+        /// asleep, and take part in no other hit until a force or a velocity wakes them.
+        /// </summary>
+        static void Contacts()
+        {
+            var colliders = Colliders().Select(c => (c, body: c.attachedRigidbody, box: c.Bounds())).ToList();
+            var now = new HashSet<(Collider, Collider)>();
+            var begun = new List<(Collider a, Collider b, Vector3 point)>();
+            for (int i = 0; i < colliders.Count; i++)
+                for (int j = i + 1; j < colliders.Count; j++)
+                {
+                    var (a, ra, (amin, amax)) = colliders[i];
+                    var (b, rb, (bmin, bmax)) = colliders[j];
+                    if (ra != null && ra == rb) continue;
+                    Vector3 lo = new Vector3(Math.Max(amin.x, bmin.x), Math.Max(amin.y, bmin.y), Math.Max(amin.z, bmin.z));
+                    Vector3 hi = new Vector3(Math.Min(amax.x, bmax.x), Math.Min(amax.y, bmax.y), Math.Min(amax.z, bmax.z));
+                    if (hi.x - lo.x < 1e-4f || hi.y - lo.y < 1e-4f || hi.z - lo.z < 1e-4f) continue;
+                    now.Add((a, b));
+                    if (!touching.Contains((a, b)) && (Moves(ra) || Moves(rb)) && !Asleep(ra) && !Asleep(rb)) begun.Add((a, b, (lo + hi) / 2));
+                }
+            touching = now;
+            foreach (var (a, b, point) in begun)
+            {
+                if (a.destroyed || b.destroyed) continue;
+                if (a.isTrigger || b.isTrigger)
+                {
+                    Tell(a, "OnTriggerEnter", b);
+                    Tell(b, "OnTriggerEnter", a);
+                    continue;
+                }
+                // A body meets one solid collider at a time: the first found, of those it reaches together.
+                if (Asleep(a.attachedRigidbody) || Asleep(b.attachedRigidbody)) continue;
+                foreach (var body in new[] { a.attachedRigidbody, b.attachedRigidbody })
+                    if (body != null && body.Dynamic && body.velocity != Vector3.zero) { body.velocity = Vector3.zero; body.asleep = true; }
+                Tell(a, "OnCollisionEnter", new Collision { collider = b, contacts = new[] { new ContactPoint { point = point } } });
+                Tell(b, "OnCollisionEnter", new Collision { collider = a, contacts = new[] { new ContactPoint { point = point } } });
+            }
+        }
+
+        static bool Asleep(Rigidbody r) => r != null && r.Dynamic && r.asleep;
+        static bool Moves(Rigidbody r) => r != null && r.Dynamic && !r.asleep;
+
+        /// <summary>The scripts on the collider's object and, where another, on its body's object.</summary>
+        static void Tell(Collider c, string method, object value)
+        {
+            Engine.SendMessage(c.gameObject, method, value);
+            var body = c.attachedRigidbody;
+            if (body != null && body.gameObject != c.gameObject && !body.destroyed) Engine.SendMessage(body.gameObject, method, value);
+        }
     }
 }
