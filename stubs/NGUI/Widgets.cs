@@ -5,7 +5,9 @@ using UnityEngine;
 public class UISprite : MonoBehaviour
 {
     public string spriteName = "";
-    public float fillAmount = 1;
+    float fill = 1;
+    /// <summary>How much of the sprite shows, kept within 0 and 1.</summary>
+    public float fillAmount { get => fill; set => fill = Mathf.Clamp01(value); }
 }
 
 public class UILabel : MonoBehaviour

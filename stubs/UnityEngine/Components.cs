@@ -67,30 +67,37 @@ namespace UnityEngine
 
     /// <summary>
     /// Bools, plus the clip events that host/ sets on a prefab: while a bool is true, a method of the
-    /// object's scripts is called every so many seconds.
+    /// object's scripts is called every so many seconds. A copy starts with no bool set and its clips from
+    /// their start, as a fresh animator does.
     /// </summary>
     public class Animator : Behaviour
     {
         public class ClipEvent
         {
             public string whileBool, method;
-            public float every, next;
+            public float every;
         }
-        public Dictionary<string, bool> bools = new Dictionary<string, bool>();
         public List<ClipEvent> events = new List<ClipEvent>();
+
+        /// <summary>This animator's bools and clip times; Instantiate gives a copy fresh ones.</summary>
+        Dictionary<string, bool> bools = new Dictionary<string, bool>();
+        Dictionary<ClipEvent, float> played = new Dictionary<ClipEvent, float>();
 
         public void SetBool(string name, bool value) => bools[name] = value;
         public bool GetBool(string name) => bools.TryGetValue(name, out bool v) && v;
+        /// <summary>The bools that are true, for host/'s show line.</summary>
+        public IEnumerable<string> TrueBools => bools.Where(p => p.Value).Select(p => p.Key);
 
         internal static void RunEvents()
         {
             foreach (var a in Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Animator>()).ToList())
                 foreach (var e in a.events)
                 {
-                    if (!a.enabled || !a.GetBool(e.whileBool)) { e.next = 0; continue; }
-                    e.next += Time.deltaTime;
-                    if (e.next < e.every - 1e-4f) continue;
-                    e.next = 0;
+                    var played = a.played;
+                    if (!a.enabled || !a.GetBool(e.whileBool)) { played[e] = 0; continue; }
+                    played[e] = played.GetValueOrDefault(e) + Time.deltaTime;
+                    if (played[e] < e.every - 1e-4f) continue;
+                    played[e] = 0;
                     if (!a.destroyed) a.gameObject.SendMessage(e.method);
                 }
         }

@@ -287,11 +287,12 @@ namespace UnityEngine
             return g;
         }
 
+        /// <summary>Copies the fields as the engine's serializer would: dictionaries are not, and keep the copy's fresh ones.</summary>
         static void CopyFields(Component from, Component to, Dictionary<object, object> map)
         {
             for (var t = from.GetType(); t != typeof(Component); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (f.Name != "started") f.SetValue(to, CopyValue(f.GetValue(from), map));
+                    if (f.Name != "started" && !(f.GetValue(from) is IDictionary)) f.SetValue(to, CopyValue(f.GetValue(from), map));
         }
 
         static object CopyValue(object v, Dictionary<object, object> map)
