@@ -27,7 +27,7 @@ public abstract class UITweener : MonoBehaviour
 public class TweenPosition : UITweener
 {
     public Vector3 from, to;
-    protected override void Sample(float f) => transform.localPosition = Vector3.LerpUnclamped(from, to, f);
+    protected override void Sample(float f) => transform.localPosition = from * (1 - f) + to * f;
 }
 
 public class TweenRotation : UITweener
