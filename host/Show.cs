@@ -26,16 +26,22 @@ namespace Host
             foreach (var c in g.GetComponents<Component>())
                 switch (c)
                 {
-                    case UILabel l: line += $" text=\"{l.text}\"" + (l.trueTypeFont != null ? $" font={l.trueTypeFont.name}" : ""); break;
+                    case UILabel l: line += $" text=\"{l.text}\"" + (l.trueTypeFont != null ? $" font={l.trueTypeFont.name}" : "") + (l.enabled ? "" : " visible=false"); break;
                     case UISprite s: line += $" sprite={s.spriteName} fill={N(s.fillAmount)} visible={B(s.enabled)}"; break;
                     case UIButton b: line += $" enabled={B(b.enabled)}"; break;
                     case AudioSource a: line += $" mute={B(a.mute)}"; break;
                     case UnityEngine.UI.Slider s: line += $" value={N(s.value)}"; break;
                     case UnityEngine.UI.Text x: line += $" text=\"{x.text}\""; break;
-                    case SpriteRenderer r: line += $" sprite={r.sprite?.name}"; break;
+                    case SpriteRenderer r: line += $" sprite={r.sprite?.name}" + (r.material.mainTextureOffset.x != 0 ? $" offset={N(r.material.mainTextureOffset.x)}" : ""); break;
+                    case SkinnedMeshRenderer r: line += $" layer={r.sortingLayerName} order={r.sortingOrder} visible={B(r.enabled)}"; break;
                     case TextMesh m: line += $" text=\"{m.text}\" font={m.font?.name}"; break;
-                    case FBEditor _: line += $" login={B(FBEditor._isLogin)}"; break;
-                    case RotateSample _: line += $" rotation={V(t.eulerAngles)}"; break;
+                    case FBEditor _: line += $" login={B(FBEditor._isLogin)} share={B(FBEditor._isShare)} invite={B(FBEditor._isInvite)}"; break;
+                    case RotateSample _:
+                    case SydeVio.AIArcherRotation _: line += $" rotation={V(t.eulerAngles)}"; break;
+                    case MeshRenderer r: line += $" visible={B(r.enabled)}"; break;
+                    case Animator a: line += " anim=" + string.Join(",", a.TrueBools); break;
+                    case SydeVio.EnemyHealth h: line += $" health={h.enemyHealthValue}"; break;
+                    case Rigidbody r when r.constraints == RigidbodyConstraints.FreezeAll: line += " frozen=true"; break;
                 }
             return line;
         }

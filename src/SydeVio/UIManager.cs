@@ -281,13 +281,12 @@ namespace SydeVio
                     languageManager.ChangeLanguage(PlayerPrefs.GetString("CurrentLanguage"));
                     PopUpScore.text = languageManager.GetTextValue("Score") + " : " + scoreText.text;
                     // The latest run score is always saved, but the leaderboard submission happens
-                    // only when the mode's high score is beaten. The value submitted is read from
-                    // the float key HighScore, not from the integer just stored.
+                    // only when the mode's high score is beaten, and it hands on that new high score.
                     PlayerPrefs.SetInt("SurvivalScore", score);
                     if (PlayerPrefs.GetInt("SurvivalHighScore") < score)
                     {
                         PlayerPrefs.SetInt("SurvivalHighScore", score);
-                        _GoogleService.SubmitScore(Mathf.CeilToInt(PlayerPrefs.GetFloat("HighScore")), "SURVIVAL_LEADERBOARD_ID");
+                        _GoogleService.SubmitScore(score, "SURVIVAL_LEADERBOARD_ID");
                     }
                     PopUpHighScore.text = "High Score :" + PlayerPrefs.GetInt("SurvivalHighScore").ToString();
                     PopUpHighScore.text = languageManager.GetTextValue("High Score") + " : " + PlayerPrefs.GetInt("SurvivalHighScore").ToString();
@@ -302,7 +301,7 @@ namespace SydeVio
                     if (PlayerPrefs.GetInt("PracticeHighScore") < score)
                     {
                         PlayerPrefs.SetInt("PracticeHighScore", score);
-                        _GoogleService.SubmitScore(Mathf.CeilToInt(PlayerPrefs.GetFloat("HighScore")), "PRACTICE_LEADERBOARD_ID");
+                        _GoogleService.SubmitScore(score, "PRACTICE_LEADERBOARD_ID");
                     }
                     PopUpHighScore.text = "High Score :" + PlayerPrefs.GetInt("PracticeHighScore").ToString();
                     PopUpHighScore.text = languageManager.GetTextValue("High Score") + " : " + PlayerPrefs.GetInt("PracticeHighScore").ToString();
