@@ -44,7 +44,7 @@ namespace Tests
             var blood = play.Shown("Blood(Clone)");
             int shown = blood.FindIndex(l => l.Contains("position"));
             Assert.Equal("Blood(Clone): none", blood[shown + 4]);
-            Assert.Contains("fill=0.6", play.Shown("Heart3")[0]);
+            Assert.Contains("fill=0.5", play.Shown("Heart3")[0]);
             // The second archer bumped into the first where it stopped, and both froze their bodies.
             Assert.EndsWith("position=(2, -0.5, 0) scale=(1, 1, 1) anim=IsAttacking health=100 frozen=true", play.Last("ArcherNewWithBow(Clone)"));
             Assert.Contains("fill=0 ", play.Last("Heart1"));
@@ -98,7 +98,7 @@ namespace Tests
         {
             // The second wave's zombies stand at the spawner, where shots aimed 14 degrees up strike their legs.
             var play = new Play("load Level 21; wait 14; " + Repeat(Shot + "wait 1.5; ", 8) + "wait 19; " + Repeat(Shot + "wait 1.5; ", 12) + "wait 2; "
-                + Repeat("drag 600 360 400 310; wait 1.5; ", 5) + "wait 6; show WaveNumber; show Heart3; wait 13; " + Repeat(Shot + "wait 1.5; ", 20)
+                + Repeat("drag 600 360 400 310; wait 1.5; ", 5) + "wait 6; show WaveNumber; show Heart3; wait 6; " + Repeat(Shot + "wait 1.5; ", 20)
                 + "wait 5; show DialougeBoxLevelComplete");
             Assert.Equal(3, play.Lines.Count(l => l == "scene Level 21"));
             Assert.Contains("text=\"Wave : 3\"", play.Last("WaveNumber"));

@@ -8,7 +8,7 @@ public class BomberAI : MonoBehaviour {
 		public float MaxDist=10f;
 		public Rigidbody grenadPrefab;
 		public Transform grenadeSpawner;
-		static bool thrown ;
+		bool thrown ;
 	public static int bombInstances;
 	float throwingUpwardForce;
 	float throwingForwardForce;
@@ -190,8 +190,6 @@ public class BomberAI : MonoBehaviour {
 			Rigidbody intantiatedGrenade;
 				// Fixed spawn orientation, independent of which way the bomber faces.
 				intantiatedGrenade = Instantiate(grenadPrefab, grenadeSpawner.position, Quaternion.Euler (-50,270,0)) as Rigidbody ;
-				// Shared and cleared at once, so that a bomber whose clip event falls in the same frame does not throw a second bomb.
-				thrown = false;
 
 
 					intantiatedGrenade.velocity =throwingForwardForce* grenadeSpawner.forward;

@@ -154,8 +154,6 @@ public class NinjaAI : MonoBehaviour {
 			anim.SetBool("IsIdle", false);
 			anim.SetBool("IsAttacking", true);
 			Rigidbody NinjaStarClone = (Rigidbody) Instantiate (ninjaStar, starSpawner.position, Quaternion.Euler (0, 90, 0));
-			// Cleared at once, so that a ninja whose clip event falls in the same frame does not throw a second star.
-			thrown = false;
 			// Speed is set directly on the velocity; starSpawner.forward decides direction, not
 			// the Euler rotation given to the clone.
 			NinjaStarClone.velocity = throwingForwardForce * starSpawner.forward;

@@ -209,8 +209,6 @@ namespace SydeVio
                     throwingForwardForce = UnityEngine.Random.Range(13f, 17f);
                 }
                 Rigidbody clone = Instantiate(grenadPrefab, grenadeSpawner.position, Quaternion.Euler(-50f, 270f, 0f));
-                // Cleared at once, so that a spearman whose clip event falls in the same frame does not throw a second spear.
-                thrown = false;
                 clone.velocity = throwingForwardForce * grenadeSpawner.forward;
                 // This assignment replaces the previous one, so the final velocity is along the
                 // spawner's up axis only.

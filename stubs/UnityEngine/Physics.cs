@@ -128,6 +128,8 @@ namespace UnityEngine
 
         /// <summary>How far a body may move between two contact checks, so that a fast arrow does not pass through a target.</summary>
         const float MaxMove = 0.05f;
+        /// <summary>Enough for the fastest throw or shot; a body that falls for ever goes faster and may pass through.</summary>
+        const int MaxSlices = 12;
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
         /// <summary>One fixed step: bodies move, then pairs that begin to touch are told; fast bodies take it in slices.</summary>
@@ -135,7 +137,7 @@ namespace UnityEngine
         {
             var bodies = Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Rigidbody>()).ToList();
             float fastest = bodies.Select(b => b.velocity.magnitude).DefaultIfEmpty(0).Max() * Time.fixedDeltaTime;
-            int slices = Math.Max(1, (int)Math.Ceiling(fastest / MaxMove));
+            int slices = Math.Clamp((int)Math.Ceiling(fastest / MaxMove), 1, MaxSlices);
             for (int i = 0; i < slices; i++)
             {
                 foreach (var b in bodies) b.Move(Time.fixedDeltaTime / slices);
@@ -145,8 +147,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Pairs of colliders of different bodies that overlap now and did not before are told, where one
-        /// has a body that physics moves. A solid hit stops the moving bodies: they stay where they struck,
-        /// asleep, and take part in no other hit until a force or a velocity wakes them.
+        /// has a body that physics moves. A body in flight that strikes something standing stops: it stays
+        /// where it struck, asleep, and takes part in no other hit until a force or a velocity wakes it.
         /// </summary>
         static void Contacts()
         {
@@ -177,8 +179,10 @@ namespace UnityEngine
                 }
                 // A body meets one solid collider at a time: the first found, of those it reaches together.
                 if (Asleep(a.attachedRigidbody) || Asleep(b.attachedRigidbody)) continue;
-                foreach (var body in new[] { a.attachedRigidbody, b.attachedRigidbody })
-                    if (body != null && body.Dynamic && body.velocity != Vector3.zero) { body.velocity = Vector3.zero; body.asleep = true; }
+                // Two bodies in flight pass on; one that strikes something standing stops there.
+                if (!(Flies(a.attachedRigidbody) && Flies(b.attachedRigidbody)))
+                    foreach (var body in new[] { a.attachedRigidbody, b.attachedRigidbody })
+                        if (Flies(body)) { body.velocity = Vector3.zero; body.asleep = true; }
                 Tell(a, "OnCollisionEnter", new Collision { collider = b, contacts = new[] { new ContactPoint { point = point } } });
                 Tell(b, "OnCollisionEnter", new Collision { collider = a, contacts = new[] { new ContactPoint { point = point } } });
             }
@@ -186,6 +190,7 @@ namespace UnityEngine
 
         static bool Asleep(Rigidbody r) => r != null && r.Dynamic && r.asleep;
         static bool Moves(Rigidbody r) => r != null && r.Dynamic && !r.asleep;
+        static bool Flies(Rigidbody r) => Moves(r) && r.velocity != Vector3.zero;
 
         /// <summary>The scripts on the collider's object and, where another, on its body's object.</summary>
         static void Tell(Collider c, string method, object value)
