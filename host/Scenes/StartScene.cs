@@ -12,7 +12,7 @@ namespace Host
         static partial void StartScene()
         {
             var music = Obj("MusicManager");
-            Add<AudioSource>(music, a => a.clip = Asset<AudioClip>("music"));
+            Add<AudioSource>(music);
             Add<MusicManager>(music);
             Add<FBEditor>(Obj("FBEditor"));
 

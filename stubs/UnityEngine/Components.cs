@@ -47,22 +47,19 @@ namespace UnityEngine
             public float startSizeMultiplier = 1, startSpeedMultiplier = 1, startLifetimeMultiplier = 1;
         }
         public MainModule main = new MainModule();
-        public bool isPlaying;
         public void Clear() { }
-        public void Play() => isPlaying = true;
+        public void Play() { }
     }
 
     public class AudioClip : Object { }
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public bool mute;
         public void PlayOneShot(AudioClip clip)
         {
             if (!mute) Engine.Print("sound " + (clip == null ? "none" : clip.name));
         }
-        public void Play() => PlayOneShot(clip);
     }
 
     /// <summary>

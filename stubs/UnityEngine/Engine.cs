@@ -16,7 +16,6 @@ namespace UnityEngine
         public static TextWriter Out = Console.Out;
         /// <summary>Builds the named scene's objects; set by host/.</summary>
         public static Action<string> BuildScene = name => { };
-        public static string SceneName = "";
         public static bool QuitRequested;
         public static readonly Dictionary<string, Object> Assets = new Dictionary<string, Object>();
         /// <summary>Extra work for each frame (physics, animator events, tweens): run after Update.</summary>
@@ -33,16 +32,6 @@ namespace UnityEngine
         class InvokeEntry { public MonoBehaviour owner; public string method; public float at, rate; }
 
         public static void Print(string line) => Out.WriteLine(line);
-
-        /// <summary>Clears the world, the clock and the seed, for a fresh run.</summary>
-        public static void Reset()
-        {
-            foreach (var g in objects.ToList()) DestroyNow(g);
-            objects.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); Assets.Clear(); FrameHooks.Clear();
-            frame = 0; pendingScene = null; QuitRequested = false; SceneName = "";
-            Random.Source = new System.Random(1);
-            Input.Clear();
-        }
 
         internal static void Register(GameObject g) => objects.Add(g);
         public static IEnumerable<GameObject> SceneObjects() => objects.Where(g => !g.destroyed && !g.asset);
@@ -63,7 +52,6 @@ namespace UnityEngine
         static void DoLoad(string name)
         {
             foreach (var g in objects.Where(g => !g.persistent && g.transform.parent == null).ToList()) DestroyNow(g);
-            SceneName = name;
             Print("scene " + name);
             BuildScene(name);
         }
@@ -173,7 +161,7 @@ namespace UnityEngine
                 Debug.Log("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var c = new Coroutine { owner = owner, methodName = name, routine = routine };
+            var c = new Coroutine { owner = owner, methodName = name };
             c.stack.Push(routine);
             coroutines.Add(c);
             Advance(c);
@@ -224,8 +212,6 @@ namespace UnityEngine
             invokes.Add(new InvokeEntry { owner = owner, method = method, at = Time.time + Math.Max(time, 0), rate = rate });
         internal static void CancelInvoke(MonoBehaviour owner, string method) =>
             invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
-        internal static bool IsInvoking(MonoBehaviour owner, string method) =>
-            invokes.Any(i => i.owner == (object)owner && i.method == method);
 
         // Destroy
 
@@ -320,13 +306,11 @@ namespace UnityEngine
         public static float time => (float)(Engine.frame * (double)Engine.Step);
         public static float deltaTime => Engine.Step;
         public static float fixedDeltaTime => Engine.Step;
-        public static int frameCount => Engine.frame;
     }
 
     public static class Debug
     {
         public static void Log(object message) => Engine.Print("log " + message);
         public static void LogError(object message) => Engine.Print("log " + message);
-        public static void LogWarning(object message) => Engine.Print("log " + message);
     }
 }

@@ -24,7 +24,6 @@ namespace UnityEngine
         /// <summary>Stopped by a hit, as an arrow that sticks: still until a force or a velocity moves it again.</summary>
         internal bool asleep;
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
-        public Vector3 position { get => transform.position; set => transform.position = value; }
 
         public void AddForce(Vector3 force) => AddForce(force, ForceMode.Force);
         public void AddForce(Vector3 force, ForceMode mode)

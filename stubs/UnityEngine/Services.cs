@@ -20,13 +20,11 @@ namespace UnityEngine
         public static void Release() { held = false; up = true; }
         public static void HoldKey(KeyCode key) => keys.Add(key);
         internal static void EndFrame() { down = up = false; keys.Clear(); }
-        internal static void Clear() { EndFrame(); held = false; mousePosition = Vector3.zero; }
 
         public static bool GetMouseButton(int button) => button == 0 && held;
         public static bool GetMouseButtonDown(int button) => button == 0 && down;
         public static bool GetMouseButtonUp(int button) => button == 0 && up;
         public static bool GetKey(KeyCode key) => keys.Contains(key);
-        public static bool GetKeyDown(KeyCode key) => keys.Contains(key);
     }
 
     public enum SystemLanguage
@@ -102,11 +100,8 @@ namespace UnityEngine
         static string Get(string key, char type) => Values.TryGetValue(key, out var v) && v.Length > 1 && v[0] == type ? v.Substring(2) : null;
 
         public static int GetInt(string key, int defaultValue = 0) => Get(key, 'i') is string v ? int.Parse(v) : defaultValue;
-        public static float GetFloat(string key, float defaultValue = 0) =>
-            Get(key, 'f') is string v ? float.Parse(v, System.Globalization.CultureInfo.InvariantCulture) : defaultValue;
         public static string GetString(string key, string defaultValue = "") => Get(key, 's') ?? defaultValue;
         public static void SetInt(string key, int value) => Set(key, "i " + value);
-        public static void SetFloat(string key, float value) => Set(key, "f " + value.ToString(System.Globalization.CultureInfo.InvariantCulture));
         public static void SetString(string key, string value) => Set(key, "s " + value);
         public static bool HasKey(string key) => Values.ContainsKey(key);
         public static void Save() { }
@@ -116,24 +111,17 @@ namespace UnityEngine
     public static class Resources
     {
         public static Object Load(string path) => Engine.Assets.TryGetValue(path, out var o) ? o : null;
-        public static T Load<T>(string path) where T : Object => Load(path) as T;
     }
 
     public class AsyncOperation : YieldInstruction
     {
         public float progress;
         public bool isDone;
-        public bool allowSceneActivation = true;
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name;
-    }
-
     public static class SceneManager
     {
         public static void LoadScene(string sceneName) => Engine.LoadScene(sceneName);
@@ -146,7 +134,7 @@ namespace UnityEngine.SceneManagement
             hook = () =>
             {
                 op.progress = Math.Min(0.9f, op.progress + 0.15f);
-                if (op.progress < 0.9f || !op.allowSceneActivation) return;
+                if (op.progress < 0.9f) return;
                 Engine.FrameHooks.Remove(hook);
                 op.progress = 1;
                 op.isDone = true;
@@ -155,7 +143,5 @@ namespace UnityEngine.SceneManagement
             Engine.FrameHooks.Add(hook);
             return op;
         }
-
-        public static Scene GetActiveScene() => new Scene { name = Engine.SceneName };
     }
 }
