@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-    public enum EaseType { linear, easeOutExpo, easeInOutExpo, easeInOutBack, easeOutBounce }
+    public enum EaseType { easeOutExpo, easeInOutExpo, easeInOutBack, easeOutBounce }
     enum Kind { scale, position, rotation }
 
     Kind kind;
@@ -71,7 +71,6 @@ public class iTween : MonoBehaviour
     {
         switch (type)
         {
-            case EaseType.linear: return t;
             case EaseType.easeInOutBack:
                 const float s = 1.70158f * 1.525f;
                 return t < 0.5f ? (float)(Math.Pow(2 * t, 2) * ((s + 1) * 2 * t - s)) / 2

@@ -29,7 +29,6 @@ public class UIButton : MonoBehaviour
 {
     public string normalSprite = "";
     public List<EventDelegate> onClick = new List<EventDelegate>();
-    public bool isEnabled { get => enabled; set => enabled = value; }
 }
 
 public class UIPlaySound : MonoBehaviour
