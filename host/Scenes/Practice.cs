@@ -47,18 +47,10 @@ namespace Host
             }
 
             // The fail dialog's buttons, with the leaderboard buttons that UIManager pops for levels 0 and 41.
-            var failed = GameObject.Find("DialougeBoxLevelFailed");
-            var boards = GameObject.Find("FLeaderBoard") ?? Sprite("FLeaderBoard", failed, null, 0, -0.25f, 0).gameObject;
-            Button("PracticeLeaderBoard", boards, null, null, -0.1f);
-            Button("SurvivalLeaderBoard", boards, null, null, 0.1f);
-            foreach (var (name, method) in new[] { ("FHomeButton", "IsHomeButtonClick"), ("FRetryButton", "IsRetryButtonClick"),
-                ("FLevelPageButton", "IsModePageButtonClick"), ("FWatchVideo", "WatchVideoClick"),
-                ("PracticeLeaderBoard", "PracticeLeaderBoardButtonClick"), ("SurvivalLeaderBoard", "SurvivalLeaderBoardButtonClick") })
-            {
-                var button = GameObject.Find(name).GetComponent<UIButton>();
-                button.onClick.Clear();
-                button.onClick.Add(new EventDelegate(Add<PracticeModeFailPopUP>(button.gameObject), method));
-            }
+            var fail = ModeFailDialog();
+            var boards = Sprite("FLeaderBoard", fail.gameObject, null, 0, -0.25f, 0).gameObject;
+            Button("PracticeLeaderBoard", boards, fail, "PracticeLeaderBoardButtonClick", -0.1f);
+            Button("SurvivalLeaderBoard", boards, fail, "SurvivalLeaderBoardButtonClick", 0.1f);
         }
 
         /// <summary>A balloon that rises as it drifts from x start to x -10 at 1.5 a second, swaying as it goes.</summary>

@@ -69,6 +69,26 @@ namespace Host
         public static UISprite Sprite(string name, GameObject parent, string sprite = null, float x = 0, float y = 0, float scale = 1) =>
             Add<UISprite>(Obj(name, parent, x, y, 0, scale), s => s.spriteName = sprite ?? name);
 
+        /// <summary>Hands the click of the button named to method on target alone.</summary>
+        static void Rewire(string name, MonoBehaviour target, string method)
+        {
+            var button = GameObject.Find(name).GetComponent<UIButton>();
+            button.onClick.Clear();
+            button.onClick.Add(new EventDelegate(target, method));
+        }
+
+        /// <summary>The level's fail dialog handed to PracticeModeFailPopUP, as practice and survival have it.</summary>
+        static SydeVio.PracticeModeFailPopUP ModeFailDialog()
+        {
+            var failed = GameObject.Find("DialougeBoxLevelFailed");
+            UnityEngine.Object.DestroyImmediate(failed.GetComponent<SydeVio.UILevelFailButtonScript>());
+            var fail = Add<SydeVio.PracticeModeFailPopUP>(failed);
+            foreach (var (name, method) in new[] { ("FHomeButton", "IsHomeButtonClick"), ("FRetryButton", "IsRetryButtonClick"),
+                ("FLevelPageButton", "IsModePageButtonClick"), ("FWatchVideo", "WatchVideoClick") })
+                Rewire(name, fail, method);
+            return fail;
+        }
+
         /// <summary>A blank asset (sprite, font, clip, material) that carries only its name.</summary>
         public static T Asset<T>(string name) where T : UnityEngine.Object, new() => new T { name = name };
 

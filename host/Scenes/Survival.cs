@@ -49,13 +49,8 @@ namespace Host
             foreach (var (name, method) in new[] { ("PauseButton", "PauseButtonClicked"), ("PReplayButton", "ReplayButtonClicked"),
                 ("PResumeButton", "ResumeButtonClicked"), ("PHomeButton", "HomeButtonClicked") })
                 Rewire(name, pause, method);
-            var failed = GameObject.Find("DialougeBoxLevelFailed");
-            Object.DestroyImmediate(failed.GetComponent<UILevelFailButtonScript>());
-            var fail = Add<PracticeModeFailPopUP>(failed);
-            Button("FLeaderBoard", failed, null, null, 0.3f, -0.15f, 0);
-            foreach (var (name, method) in new[] { ("FHomeButton", "IsHomeButtonClick"), ("FRetryButton", "IsRetryButtonClick"),
-                ("FLevelPageButton", "IsModePageButtonClick"), ("FWatchVideo", "WatchVideoClick"), ("FLeaderBoard", "SurvivalLeaderBoardButtonClick") })
-                Rewire(name, fail, method);
+            var fail = ModeFailDialog();
+            Button("FLeaderBoard", fail.gameObject, fail, "SurvivalLeaderBoardButtonClick", 0.3f, -0.15f, 0);
         }
 
         /// <summary>A copy of an enemy prefab under a name and tag of its own, to be made a prefab.</summary>
@@ -67,12 +62,5 @@ namespace Host
             return g;
         }
 
-        /// <summary>Hands the click of the button named to method on target alone.</summary>
-        static void Rewire(string name, MonoBehaviour target, string method)
-        {
-            var button = GameObject.Find(name).GetComponent<UIButton>();
-            button.onClick.Clear();
-            button.onClick.Add(new EventDelegate(target, method));
-        }
     }
 }
