@@ -84,6 +84,16 @@ namespace Tests
         }
 
         [Fact]
+        public void AFruitManShotInTheFruitDiesAndItsFiftyPointsReachTheFailDialogAndTheLeaderboard()
+        {
+            var play = new Play("load Level 41; wait 20; drag 640 400 400 380; wait 1; show FruitMan; wait 80; show PopUpScore");
+            Assert.Contains("anim=IsWalking,IsDead health=0", play.Last("FruitMan"));
+            Assert.Contains("text=\"Score : 50\"", play.Last("PopUpScore"));
+            Assert.Contains("leaderboard submit 50 PRACTICE_LEADERBOARD_ID", play.Lines);
+            Assert.Contains("PracticeScore\ti 50", play.Prefs);
+        }
+
+        [Fact]
         public void TheFailDialogRetriesAfreshGoesToTheModePageAndHomeAndShowsTheLeaderboards()
         {
             var play = new Play("load Level 41; wait 80; click PracticeLeaderBoard; click SurvivalLeaderBoard; click FRetryButton; wait 3; " +

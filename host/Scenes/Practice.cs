@@ -5,8 +5,8 @@ namespace Host
 {
     /// <summary>
     /// Practice mode (level 41): the manager on the player, the target spawner with its balloon and
-    /// flying targets, the fruit men who walk in and sink near the player, the drifting background
-    /// objects, and the fail dialog's buttons handed to PracticeModeFailPopUP.
+    /// flying targets, the fruit men who walk in and sink near the player unless shot in the fruit, the
+    /// drifting background objects, and the fail dialog's buttons handed to PracticeModeFailPopUP.
     /// </summary>
     public static partial class Scenes
     {
@@ -35,7 +35,8 @@ namespace Host
                 Add<Animator>(man);
                 Add<FruitMan>(man, f => f.MoveSpeed = 0.3f);
                 Add<FruitManHealth>(man);
-                Add<BoxCollider>(Obj("Fruit", man, 0, 1.8f, 0, 0.4f));
+                Add<EnemyHealth>(man);
+                Add<EnemyChestScript>(Add<BoxCollider>(Obj("Fruit", man, 0, 1.8f, 0, 0.4f)).gameObject);
             }
 
             // Clouds drift left to x -16 and start again from the right.
