@@ -41,6 +41,7 @@ namespace Host
                     case MeshRenderer r: line += $" visible={B(r.enabled)}"; break;
                     case Animator a: line += " anim=" + string.Join(",", a.TrueBools); break;
                     case SydeVio.EnemyHealth h: line += $" health={h.enemyHealthValue}"; break;
+                    case SydeVio.EnemySpawner1 _: line += $" complete={B(SydeVio.EnemySpawner1.levelComplete)}"; break;
                     case Rigidbody r when r.constraints == RigidbodyConstraints.FreezeAll: line += " frozen=true"; break;
                 }
             return line;

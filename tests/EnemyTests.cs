@@ -32,6 +32,17 @@ namespace Tests
         }
 
         [Fact]
+        public void LevelTwentyWaveCompletesOnlyAfterItsLastSpawnAndItsSecondWaveBringsTwoBosses()
+        {
+            // The bomber reaches its cap of one at 0 s, the spearman, last of the first wave, spawns at 17 s.
+            var play = new Play("load Level 20; wait 2; show EnemySpawner; wait 18; show EnemySpawner; " + Repeat(Shot + "wait 1.5; ", 12) + "wait 45; screen");
+            Assert.Contains("complete=false", play.Shown("EnemySpawner")[0]);
+            Assert.Contains("complete=true", play.Shown("EnemySpawner")[1]);
+            Assert.Equal(2, play.Lines.Count(l => l == "scene Level 20"));
+            Assert.Equal(2, play.Shown("EnemyBoss(Clone)").Count);
+        }
+
+        [Fact]
         public void LevelThreeUnansweredSpearsEmptyTheHeartsAndFail()
         {
             var play = new Play("load Level 3; wait 15; " + Repeat("wait 0.5; show FakeSpear; show Spear(Clone); show Blood(Clone); ", 30)

@@ -113,9 +113,9 @@ namespace SydeVio
 
         /// <summary>
         /// Static, so every EnemySpawner1 and every reader share one value, and it keeps that value
-        /// across scene loads. Every spawn method except HealthMan and ArrowMan sets it as soon as
-        /// its own type reaches its cap. It does not wait for the other types, so it turns true
-        /// when the first capped type finishes.
+        /// across scene loads. Every spawn method sets it when its own type reaches its cap, to
+        /// whether nothing else of this spawner is still scheduled, so it turns true when the last
+        /// type finishes.
         /// </summary>
         public static bool levelComplete;
 
@@ -249,8 +249,8 @@ namespace SydeVio
 
                 // Every type here has cap 1 except Archer, so the 1 s timers never repeat.
                 // BossEnemy spawns at 0 s, SwordMan at 5, SpearMan at 9, HealthMan at 11, ArrowMan
-                // at 15 and Bomber at 17, while Archer spawns at 13 and 21 s. The BossEnemy spawn
-                // at 0 s already sets levelComplete.
+                // at 15 and Bomber at 17, while Archer spawns at 13 and 21 s. The Archer spawn at
+                // 21 s, the last, sets levelComplete.
                 InvokeRepeating("HealthMan", 11, HealthManTimer);
                 InvokeRepeating("ArrowMan", 15, ArrowManTimer);
                 InvokeRepeating("Bomber", 17, bomberTimer);
@@ -331,7 +331,7 @@ namespace SydeVio
                 maxArcherCount = 1;
                 maxSpearManCount = 1;
                 maxSwordManCount = 1;
-                BossEnemyCount = 1;
+                maxBossEnemyCount = 1;
 
                 AISwordMan = Resources.Load("Prefabs/SwordManHelmet") as GameObject;
                 AIEnemyBoss = Resources.Load("Prefabs/SwordManNew") as GameObject;
@@ -359,7 +359,7 @@ namespace SydeVio
 
                 // One of each, all with cap 1. Bomber spawns SwoardShieldMan at 0 s, Archer spawns
                 // at 5, SwordMan (SwordManNew) at 9 and SpearMan (SpearManHelmet) at 13. The
-                // Bomber spawn at 0 s already sets levelComplete.
+                // SpearMan spawn at 13 s, the last, sets levelComplete.
                 InvokeRepeating("Archer", 5, archerTimer);
                 InvokeRepeating("Bomber", 0, bomberTimer);
                 InvokeRepeating("SwordMan", 9, swordManTimer);
@@ -488,7 +488,7 @@ namespace SydeVio
                 maxArcherCount = 1;
                 maxSwordManCount = 1;
                 maxSpearManCount = 3;
-                BossEnemyCount = 2;
+                maxBossEnemyCount = 2;
 
                 spearManTimer = 6f;
 
@@ -1113,7 +1113,7 @@ namespace SydeVio
                 maxBomberCount = 3;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 3;
+                maxBossEnemyCount = 3;
                 maxNinjaCount = 2;
                 maxZombieCount = 2;
                 maxSpitterCount = 1;
@@ -1208,7 +1208,7 @@ namespace SydeVio
                 maxBomberCount = 3;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 3;
+                maxBossEnemyCount = 3;
                 maxNinjaCount = 2;
                 maxZombieCount = 3;
                 maxSpitterCount = 2;
@@ -1310,7 +1310,7 @@ namespace SydeVio
                 maxBomberCount = 3;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 1;
+                maxBossEnemyCount = 1;
                 maxNinjaCount = 2;
                 maxZombieCount = 3;
                 maxSpitterCount = 2;
@@ -1415,7 +1415,7 @@ namespace SydeVio
                 maxBomberCount = 3;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 3;
+                maxBossEnemyCount = 3;
                 maxNinjaCount = 2;
                 maxZombieCount = 1;
                 maxSpitterCount = 1;
@@ -1519,7 +1519,7 @@ namespace SydeVio
                 maxBomberCount = 2;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 4;
+                maxBossEnemyCount = 4;
                 maxNinjaCount = 3;
                 maxZombieCount = 2;
                 maxSpitterCount = 2;
@@ -1626,7 +1626,7 @@ namespace SydeVio
                 maxBomberCount = 3;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 3;
+                maxBossEnemyCount = 3;
                 maxNinjaCount = 2;
                 maxZombieCount = 3;
                 maxSpitterCount = 2;
@@ -1734,7 +1734,7 @@ namespace SydeVio
                 maxBomberCount = 2;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 4;
+                maxBossEnemyCount = 4;
                 maxNinjaCount = 2;
                 maxZombieCount = 2;
                 maxSpitterCount = 2;
@@ -1843,7 +1843,7 @@ namespace SydeVio
                 maxBomberCount = 3;
                 maxSwordManCount = 3;
                 maxSpearManCount = 2;
-                BossEnemyCount = 2;
+                maxBossEnemyCount = 2;
                 maxNinjaCount = 2;
                 maxZombieCount = 3;
                 maxSpitterCount = 2;
@@ -1949,7 +1949,7 @@ namespace SydeVio
                 maxBomberCount = 2;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 2;
+                maxBossEnemyCount = 2;
                 maxNinjaCount = 3;
                 maxZombieCount = 3;
                 maxSpitterCount = 3;
@@ -2054,7 +2054,7 @@ namespace SydeVio
                 maxBomberCount = 3;
                 maxSwordManCount = 3;
                 maxSpearManCount = 2;
-                BossEnemyCount = 3;
+                maxBossEnemyCount = 3;
                 maxNinjaCount = 4;
                 maxZombieCount = 2;
                 maxSpitterCount = 3;
@@ -2160,7 +2160,7 @@ namespace SydeVio
                 maxBomberCount = 2;
                 maxSwordManCount = 2;
                 maxSpearManCount = 2;
-                BossEnemyCount = 4;
+                maxBossEnemyCount = 4;
                 maxNinjaCount = 2;
                 maxZombieCount = 2;
                 maxSpitterCount = 2;
@@ -2266,7 +2266,7 @@ namespace SydeVio
                 maxBomberCount = 2;
                 maxSwordManCount = 3;
                 maxSpearManCount = 2;
-                BossEnemyCount = 4;
+                maxBossEnemyCount = 4;
                 maxNinjaCount = 3;
                 maxZombieCount = 3;
                 maxSpitterCount = 2;
@@ -2776,8 +2776,8 @@ namespace SydeVio
             // call, so nothing spawns at 24 s.
             if (ArcherCount >= maxArcherCount)
             {
-                levelComplete = true;
                 CancelInvoke("Archer");
+                levelComplete = !IsInvoking();
             }
 
         }
@@ -2792,8 +2792,8 @@ namespace SydeVio
             BomberCount++;
             if (BomberCount >= maxBomberCount)
             {
-                levelComplete = true;
                 CancelInvoke("Bomber");
+                levelComplete = !IsInvoking();
             }
         }
 
@@ -2803,8 +2803,8 @@ namespace SydeVio
             SwordManCount++;
             if (SwordManCount >= maxSwordManCount)
             {
-                levelComplete = true;
                 CancelInvoke("SwordMan");
+                levelComplete = !IsInvoking();
             }
 
         }
@@ -2815,8 +2815,8 @@ namespace SydeVio
             SpearManCount++;
             if (SpearManCount >= maxSpearManCount)
             {
-                levelComplete = true;
                 CancelInvoke("SpearMan");
+                levelComplete = !IsInvoking();
             }
         }
 
@@ -2830,15 +2830,14 @@ namespace SydeVio
             BossEnemyCount++;
             if (BossEnemyCount >= maxBossEnemyCount)
             {
-                levelComplete = true;
                 CancelInvoke("BossEnemy");
+                levelComplete = !IsInvoking();
             }
         }
 
         /// <summary>
-        /// Same cycle as Archer, except that reaching the cap here does not set levelComplete. A
-        /// wave whose HealthMan finishes first still reads as incomplete until some other type
-        /// reaches its cap.
+        /// Same cycle as Archer. A wave whose HealthMan finishes first still reads as incomplete
+        /// until the other types reach their caps.
         /// </summary>
         void HealthMan()
         {
@@ -2847,11 +2846,12 @@ namespace SydeVio
             if (HealthManCount >= maxHealthManCount)
             {
                CancelInvoke("HealthMan");
+               levelComplete = !IsInvoking();
             }
         }
 
         /// <summary>
-        /// Like HealthMan, this cancels at its cap without touching levelComplete.
+        /// Like HealthMan, this cancels at its cap and sets levelComplete only as the last type.
         /// </summary>
         void ArrowMan()
         {
@@ -2860,6 +2860,7 @@ namespace SydeVio
             if (ArrowManCount >= maxArrowManCount)
             {
                 CancelInvoke("ArrowMan");
+                levelComplete = !IsInvoking();
             }
         }
 
@@ -2873,8 +2874,8 @@ namespace SydeVio
             NinjaCount++;
             if (NinjaCount >= maxNinjaCount)
             {
-                levelComplete = true;
                 CancelInvoke("Ninja");
+                levelComplete = !IsInvoking();
             }
         }
 
@@ -2888,8 +2889,8 @@ namespace SydeVio
             ZombieCount++;
             if (ZombieCount >= maxZombieCount)
             {
-                levelComplete = true;
                 CancelInvoke("Zombie");
+                levelComplete = !IsInvoking();
             }
         }
 
@@ -2903,8 +2904,8 @@ namespace SydeVio
             SpitterCount++;
             if (SpitterCount >= maxSpitterCount)
             {
-                levelComplete = true;
                 CancelInvoke("Spitter");
+                levelComplete = !IsInvoking();
             }
         }
 
@@ -2920,8 +2921,8 @@ namespace SydeVio
             WitchManCount++;
             if (WitchManCount >= maxWitchManCount)
             {
-                levelComplete = true;
                 CancelInvoke("WitchEnemy");
+                levelComplete = !IsInvoking();
             }
         }
     }

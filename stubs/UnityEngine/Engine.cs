@@ -212,6 +212,7 @@ namespace UnityEngine
             invokes.Add(new InvokeEntry { owner = owner, method = method, at = Time.time + Math.Max(time, 0), rate = rate });
         internal static void CancelInvoke(MonoBehaviour owner, string method) =>
             invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method));
+        internal static bool IsInvoking(MonoBehaviour owner) => invokes.Any(i => i.owner == (object)owner);
 
         // Destroy
 
