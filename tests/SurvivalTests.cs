@@ -46,12 +46,13 @@ namespace Tests
         {
             var play = new Play("load Level 0; wait 4; key Escape; wait 3; show Background; show TransBG; wait 1; show Background; " +
                 "click PResumeButton; wait 1.5; show DialougeBoxPause; show Background; click PauseButton; wait 3; show DialougeBoxPause; " +
-                "click PReplayButton; wait 5; click PauseButton; wait 3; click PHomeButton; wait 1.5");
+                "click PReplayButton; wait 5; click PauseButton; wait 1.7; click PResumeButton; wait 1.5; show DialougeBoxPause; click PauseButton; wait 3; click PHomeButton; wait 1.5");
             var background = play.Shown("Background");
             Assert.Equal(background[0], background[1]);
             Assert.NotEqual(background[1], background[2]);
             Assert.Contains("visible=true", play.Last("TransBG"));
-            Assert.Equal(new[] { "DialougeBoxPause: position=(0, -2, 0) scale=(1, 1, 1)", "DialougeBoxPause: position=(0, 0, 0) scale=(1, 1, 1)" }, play.Shown("DialougeBoxPause"));
+            // A resume clicked just after the dialog has opened closes it all the same.
+            Assert.Equal(new[] { "DialougeBoxPause: position=(0, -2, 0) scale=(1, 1, 1)", "DialougeBoxPause: position=(0, 0, 0) scale=(1, 1, 1)", "DialougeBoxPause: position=(0, -2, 0) scale=(1, 1, 1)" }, play.Shown("DialougeBoxPause"));
             Assert.Equal(new[] { "scene StartScene", "scene Level 0", "scene Level 0", "scene StartScene" }, play.Lines.Where(l => l.StartsWith("scene ")));
         }
 

@@ -221,7 +221,7 @@ namespace SydeVio
 				break;
 			}
 			yield return new WaitForSeconds(0.4f);
-			base.StopCoroutine("TweenTimer");
+			yield break;
 		}
 	}
 }
