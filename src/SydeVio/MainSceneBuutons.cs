@@ -22,9 +22,9 @@ namespace SydeVio {
         }
         // Update is called once per frame
         void Update() {
-            // GetKey stays true every frame the key is held, so each held frame starts another
+            // GetKeyDown is true only in the frame the key goes down, so holding it starts one
             // ExitPopUpTimer.
-            if(Input.GetKey(KeyCode.Escape) && ! LanguagePop) {
+            if(Input.GetKeyDown(KeyCode.Escape) && ! LanguagePop) {
                 // BlurBG is the dimming sprite behind pop-ups. It is enabled when a pop-up opens
                 // and disabled when it closes.
                 GameObject.Find("BlurBG").GetComponent<UISprite>().enabled = true;

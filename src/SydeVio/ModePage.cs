@@ -98,6 +98,7 @@ namespace SydeVio {
                 GameObject.Find("Charcter").GetComponent<UISprite>().spriteName = "zombie";
                 break;
             }
+            StopCoroutine("ButtonTimer");
             StartCoroutine("HelpTimer");
         }
 

@@ -66,7 +66,7 @@ public class PracticeModeFailPopUP : MonoBehaviour {
 		yield return new WaitForSeconds(0);
 		Globals.WaveNum = 0;
 		Globals.remainScore = 0;
-		Globals.remainScore = 0;
+		Globals.remainArrow = 0;
 		Globals.remainHealth = 0;
 		Globals.remainHealth1 = 0;
 		Globals.remainHealth2 = 0;

@@ -189,6 +189,7 @@ namespace SydeVio
 			}
 			
 			length = 0;
+			stringPullout = Vector3.zero;
 			Pull = false;
 			arrowPrepared = false;
 		}

@@ -25,6 +25,8 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) => button == 0 && down;
         public static bool GetMouseButtonUp(int button) => button == 0 && up;
         public static bool GetKey(KeyCode key) => keys.Contains(key);
+        /// <summary>host/ holds a key for one frame, so it goes down in the frame it is held.</summary>
+        public static bool GetKeyDown(KeyCode key) => keys.Contains(key);
     }
 
     public enum SystemLanguage
