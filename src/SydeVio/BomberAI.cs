@@ -189,7 +189,7 @@ public class BomberAI : MonoBehaviour {
 			}
 			Rigidbody intantiatedGrenade;
 				// Fixed spawn orientation, independent of which way the bomber faces.
-				intantiatedGrenade = Instantiate(grenadPrefab, grenadeSpawner.position, Quaternion.Euler (-50,270,0)) as Rigidbody ;
+				intantiatedGrenade = Instantiate(grenadPrefab, grenadeSpawner.position, Quaternion.Euler (-50,270,0));
 
 
 					intantiatedGrenade.velocity =throwingForwardForce* grenadeSpawner.forward;

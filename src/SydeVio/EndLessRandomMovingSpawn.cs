@@ -78,7 +78,7 @@ namespace SydeVio
 						{
 							// Truncating Range(8f, 10f) gives 8 or 9, with 10 only if Range
 							// returns its upper bound exactly.
-							EndLessRandomMovingSpawn.frontUpper = (float)((int)UnityEngine.Random.Range(8f, 10f));
+							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
 						}
 						// These flags are static and shared by every spawner, and they are cleared
 						// again on the same pass they are set.
@@ -104,7 +104,7 @@ namespace SydeVio
 						}
 						else if (base.gameObject.transform.position.x == 18f && base.gameObject.transform.position.y == 1.6f)
 						{
-							EndLessRandomMovingSpawn.frontUpper = (float)((int)UnityEngine.Random.Range(8f, 10f));
+							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
 							UnityEngine.Debug.Log(EndLessRandomMovingSpawn.frontUpper);
 						}
 						EndLessRandomMovingSpawn.backLower = false;
@@ -129,7 +129,7 @@ namespace SydeVio
 						}
 						else if (base.gameObject.transform.position.x == 18f && base.gameObject.transform.position.y == 1.6f)
 						{
-							EndLessRandomMovingSpawn.frontUpper = (float)((int)UnityEngine.Random.Range(8f, 10f));
+							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
 							UnityEngine.Debug.Log(EndLessRandomMovingSpawn.frontUpper);
 						}
 						EndLessRandomMovingSpawn.backLower = false;
@@ -154,7 +154,7 @@ namespace SydeVio
 						}
 						else if (base.gameObject.transform.position.x == 18f && base.gameObject.transform.position.y == 1.6f)
 						{
-							EndLessRandomMovingSpawn.frontUpper = (float)((int)UnityEngine.Random.Range(8f, 10f));
+							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
 							UnityEngine.Debug.Log(EndLessRandomMovingSpawn.frontUpper);
 						}
 						EndLessRandomMovingSpawn.backLower = false;

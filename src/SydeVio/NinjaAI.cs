@@ -153,7 +153,7 @@ public class NinjaAI : MonoBehaviour {
 			
 			anim.SetBool("IsIdle", false);
 			anim.SetBool("IsAttacking", true);
-			Rigidbody NinjaStarClone = (Rigidbody) Instantiate (ninjaStar, starSpawner.position, Quaternion.Euler (0, 90, 0));
+			Rigidbody NinjaStarClone = Instantiate (ninjaStar, starSpawner.position, Quaternion.Euler (0, 90, 0));
 			// Speed is set directly on the velocity; starSpawner.forward decides direction, not
 			// the Euler rotation given to the clone.
 			NinjaStarClone.velocity = throwingForwardForce * starSpawner.forward;

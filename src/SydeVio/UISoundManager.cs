@@ -12,7 +12,7 @@ namespace SydeVio
         // Use this for initialization
         void Start()
         {
-            aud = (UIPlaySound)this.GetComponent<UIPlaySound>();
+            aud = GetComponent<UIPlaySound>();
         }
 
         // Update is called once per frame

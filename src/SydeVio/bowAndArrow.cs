@@ -144,7 +144,7 @@ namespace SydeVio
 				stringReleaseSoundPlayed = false;
 				arrowSwooshSoundPlayed = false;
 				transform.localRotation = Quaternion.identity;
-				arrow = (GameObject)Instantiate(arrowPrefab, Vector3.zero, Quaternion.identity);
+				arrow = Instantiate(arrowPrefab, Vector3.zero, Quaternion.identity);
 				arrow.name = "arrow";
 				arrow.transform.localScale = new Vector3 (1, 1, 1);
 				arrow.transform.localPosition = target.transform.position + new Vector3(0.3f, 0, 0);	
@@ -163,7 +163,7 @@ namespace SydeVio
 				stringReleaseSoundPlayed = false;
 				arrowSwooshSoundPlayed = false;
 				transform.localRotation = Quaternion.identity;
-				arrow = (GameObject)Instantiate(arrowPrefab, Vector3.zero, Quaternion.identity);
+				arrow = Instantiate(arrowPrefab, Vector3.zero, Quaternion.identity);
 				arrow.name = "arrow";
 				arrow.transform.localScale = new Vector3 (1, 1, 1);
 				arrow.transform.localPosition = target.transform.position + new Vector3(0.3f, 0, 0);	
@@ -234,7 +234,7 @@ namespace SydeVio
 			GameObject go;
 			// Only a 50-point hit spawns the rising text; other values add to the score silently.
 			if(points == 50){ 
-				go = (GameObject)Instantiate(risingText, new Vector3(0,0,0), Quaternion.identity);
+				go = Instantiate(risingText, new Vector3(0,0,0), Quaternion.identity);
 				go.transform.position = transform.position+new Vector3(0,0,0);
 				go.transform.name = "rt1";
 			}
