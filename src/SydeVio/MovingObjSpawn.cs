@@ -30,20 +30,17 @@ namespace SydeVio {
                 gameObject.transform.position = new Vector3(transform.position.x, pointPosY, transform.position.z);
                 if(Counter < 20) {
                     yield return new WaitForSeconds(20);
-                    int Enemynum;
-                    Enemynum = UnityEngine.Random.Range(0, easy.Length);
+                    int Enemynum = UnityEngine.Random.Range(0, easy.Length);
                     GameObject.Instantiate(easy[Enemynum], transform.position, Quaternion.Euler(0f, 270f, 0f));
                     // Only easy spawns set EnemySpawner1.levelComplete.
                     EnemySpawner1.levelComplete = true;
                 } else if(Counter < 50) {
                     yield return new WaitForSeconds(40);
-                    int Enemynum;
-                    Enemynum = UnityEngine.Random.Range(0, normal.Length);
+                    int Enemynum = UnityEngine.Random.Range(0, normal.Length);
                     GameObject.Instantiate(normal[Enemynum], transform.position, Quaternion.Euler(0f, 270f, 0f));
                 } else {
                     yield return new WaitForSeconds(60);
-                    int Enemynum;
-                    Enemynum = UnityEngine.Random.Range(0, hard.Length);
+                    int Enemynum = UnityEngine.Random.Range(0, hard.Length);
                     GameObject.Instantiate(hard[Enemynum], transform.position, Quaternion.Euler(0f, 270f, 0f));
                 }
             }

@@ -128,11 +128,9 @@ namespace SydeVio
             {
                 TransBGStatus.IsBackGroundFalse = true;
                 levelUI = false;
-                int Text;
-                Text = Random.Range(0, 4);
                 SmartLocalization.LanguageManager languageManager = SmartLocalization.LanguageManager.Instance;
                 languageManager.ChangeLanguage(PlayerPrefs.GetString("CurrentLanguage"));
-                switch (Text)
+                switch (Random.Range(0, 4))
                 {
                     case 0:
                         GameObject.Find("FailHeading").GetComponent<UILabel>().text = "Don't Give Up !";
@@ -168,11 +166,9 @@ namespace SydeVio
             {
                 levelUI = false;
                 TransBGStatus.IsBackGroundFalse = true;
-                int Text;
-                Text = Random.Range(0, 4);
                 SmartLocalization.LanguageManager languageManager = SmartLocalization.LanguageManager.Instance;
                 languageManager.ChangeLanguage(PlayerPrefs.GetString("CurrentLanguage"));
-                switch (Text)
+                switch (Random.Range(0, 4))
                 {
                     case 0:
                         GameObject.Find("FailHeading").GetComponent<UILabel>().text = "Don't Give Up !";
@@ -523,7 +519,7 @@ namespace SydeVio
             // Same integer percentage as SuccesTimer, computed first so StarValue is set before
             // the coroutine reads it. Example: 4 arrows left of 10 gives 40, which falls in the 40
             // to 59 band and yields 3.
-            leftArrow = (((arrows) * (100)) / totalarrow);
+            leftArrow = ((arrows * 100) / totalarrow);
             // Bands run 80+, 60-79, 40-59, 20-39 and under 20, mapping to StarValue 5, 4, 3, 2 and
             // 1. StarValue selects which star sprites SuccesTimer animates, so the two switch
             // ranges must stay in step.

@@ -21,12 +21,11 @@ namespace UnityStandardAssets.Effects
 			// radius is 5 and the lift 0.5.
 			Collider[] cols = Physics.OverlapSphere(transform.position, r);
 			List<Rigidbody> rigidbodies = new List<Rigidbody>();
-			Collider[] array = cols;
 			// A body with several colliders appears once per collider here, so bodies are
 			// deduplicated so that each gets a single impulse.
-			foreach (Collider collider in array)
+			foreach (Collider collider in cols)
 			{
-				if (!(collider.attachedRigidbody == null) && !rigidbodies.Contains(collider.attachedRigidbody))
+				if (collider.attachedRigidbody != null && !rigidbodies.Contains(collider.attachedRigidbody))
 				{
 					rigidbodies.Add(collider.attachedRigidbody);
 				}
