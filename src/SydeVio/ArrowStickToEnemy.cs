@@ -7,12 +7,12 @@ public class ArrowStickToEnemy : MonoBehaviour
 		/// Static, so all instances share one value, and each Start resets it to 100.
 		/// </summary>
 		public static int health;
-		GameObject _object;
+		GameObject rootObject;
 
 		void Start()
 		{
 			health = 100;
-			_object = transform.root.gameObject;
+			rootObject = transform.root.gameObject;
 
 		}
 	void  OnCollisionEnter ( Collision coll  )
@@ -21,7 +21,7 @@ public class ArrowStickToEnemy : MonoBehaviour
 		if(coll.gameObject.CompareTag("Arrow")){
 				// Parenting makes the arrow ride along with the part it hit.
 				coll.transform.parent=gameObject.transform;
-				_object.GetComponent<EnemyHealth> ().enemyHealthValue -= health;
+				rootObject.GetComponent<EnemyHealth> ().enemyHealthValue -= health;
 
 		}
 		

@@ -7,12 +7,12 @@ public class BossHealth : MonoBehaviour
 		/// Damage taken from the root's EnemyHealth per arrow hit, set in the inspector.
 		/// </summary>
 		public int health;
-		GameObject _object;
+		GameObject rootObject;
 
 		void Start()
 		{
 
-			_object = transform.root.gameObject;
+			rootObject = transform.root.gameObject;
 
 		}
 
@@ -26,7 +26,7 @@ public class BossHealth : MonoBehaviour
 		if(coll.gameObject.CompareTag("Arrow")){
 				coll.transform.parent=gameObject.transform;
 
-				_object.GetComponent<EnemyHealth> ().enemyHealthValue -= health;
+				rootObject.GetComponent<EnemyHealth> ().enemyHealthValue -= health;
 
 		}
 		

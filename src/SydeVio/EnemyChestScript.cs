@@ -10,14 +10,14 @@ namespace SydeVio
 	{
 		public static int health;
 
-		private GameObject _object;
+		private GameObject rootObject;
 
 		private void Start()
 		{
 			// The value is static, so every chest shares it, and each Start resets it to 100,
 			// which means one chest hit kills.
 			EnemyChestScript.health = 100;
-			this._object = base.transform.root.gameObject;
+			this.rootObject = base.transform.root.gameObject;
 			// The collider starts disabled, so hits only register once something else turns it on.
 			base.gameObject.GetComponent<BoxCollider>().enabled = false;
 		}
@@ -29,7 +29,7 @@ namespace SydeVio
 			{
 				coll.gameObject.GetComponent<BoxCollider>().enabled = false;
 				coll.transform.parent = base.gameObject.transform;
-				this._object.GetComponent<EnemyHealth>().enemyHealthValue -= EnemyChestScript.health;
+				this.rootObject.GetComponent<EnemyHealth>().enemyHealthValue -= EnemyChestScript.health;
 			}
 		}
 	}

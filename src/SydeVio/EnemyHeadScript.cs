@@ -9,12 +9,12 @@ namespace SydeVio
 	{
 		public static int health;
 
-		private GameObject _object;
+		private GameObject rootObject;
 
 		private void Start()
 		{
 			EnemyHeadScript.health = 100;
-			this._object = base.transform.root.gameObject;
+			this.rootObject = base.transform.root.gameObject;
 			base.gameObject.GetComponent<SphereCollider>().enabled = false;
 		}
 
@@ -26,7 +26,7 @@ namespace SydeVio
 				// The head collider turns off after the first arrow so that one head can only take
 				// damage once.
 				base.gameObject.GetComponent<SphereCollider>().enabled = false;
-				this._object.GetComponent<EnemyHealth>().enemyHealthValue -= EnemyHeadScript.health;
+				this.rootObject.GetComponent<EnemyHealth>().enemyHealthValue -= EnemyHeadScript.health;
 			}
 		}
 	}

@@ -32,7 +32,7 @@ namespace SydeVio{
 			}
 		}
 
-		static Dictionary< string, int> tu = new Dictionary<string, int>()
+		static Dictionary< string, int> languageNumbers = new Dictionary<string, int>()
 		{
 			{"Chinese" , 3},
 		};

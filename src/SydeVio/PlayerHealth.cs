@@ -3,7 +3,7 @@ using UnityEngine;
 namespace SydeVio
 {
 /// <summary>
-/// Three heart sprites act as health; heart3 always points to the heart currently taking damage.
+/// Three heart sprites act as health; currentHeart always points to the heart currently taking damage.
 /// </summary>
 public class PlayerHealth : MonoBehaviour {
 	
@@ -14,7 +14,7 @@ public class PlayerHealth : MonoBehaviour {
 
 	private GameObject heart1;
 	private GameObject heart2;
-	private GameObject heart3;
+	private GameObject currentHeart;
 	int shotOn;
 
 
@@ -22,29 +22,29 @@ public class PlayerHealth : MonoBehaviour {
 	void Start () {
 		heart1 = GameObject.Find("Heart1");
 		heart2 = GameObject.Find("Heart2");
-		heart3 = GameObject.Find("Heart3");
+		currentHeart = GameObject.Find("Heart3");
 
 	}
 
 
 	/// <summary>
-	/// heart3 is repointed to Heart2, then to Heart1, as each heart empties; all three empty ends
+	/// currentHeart is repointed to Heart2, then to Heart1, as each heart empties; all three empty ends
 	/// the level through EnemySpawner1.levelComplete.
 	/// </summary>
 	void Update(){
-	if(heart3.GetComponent<UISprite>().fillAmount == 1 && heart2.GetComponent<UISprite>().fillAmount == 1 && heart1.GetComponent<UISprite>().fillAmount == 1){
-		heart3 = GameObject.Find("Heart3");
+	if(currentHeart.GetComponent<UISprite>().fillAmount == 1 && heart2.GetComponent<UISprite>().fillAmount == 1 && heart1.GetComponent<UISprite>().fillAmount == 1){
+		currentHeart = GameObject.Find("Heart3");
 		}
 		
-		if(heart3.GetComponent<UISprite>().fillAmount == 0 && heart1.GetComponent<UISprite>().fillAmount == 1){
-		heart3 = GameObject.Find("Heart2");
+		if(currentHeart.GetComponent<UISprite>().fillAmount == 0 && heart1.GetComponent<UISprite>().fillAmount == 1){
+		currentHeart = GameObject.Find("Heart2");
 		}
 		
-		if(heart3.GetComponent<UISprite>().fillAmount == 0 && heart2.GetComponent<UISprite>().fillAmount == 0){
-		heart3 = GameObject.Find("Heart1");
+		if(currentHeart.GetComponent<UISprite>().fillAmount == 0 && heart2.GetComponent<UISprite>().fillAmount == 0){
+		currentHeart = GameObject.Find("Heart1");
 		}
 		
-		if(heart3.GetComponent<UISprite>().fillAmount == 0 && heart2.GetComponent<UISprite>().fillAmount == 0 && heart1.GetComponent<UISprite>().fillAmount == 0){
+		if(currentHeart.GetComponent<UISprite>().fillAmount == 0 && heart2.GetComponent<UISprite>().fillAmount == 0 && heart1.GetComponent<UISprite>().fillAmount == 0){
 		EnemySpawner1.levelComplete = true;
 		}
 
@@ -55,34 +55,34 @@ public class PlayerHealth : MonoBehaviour {
 		if (collision.gameObject.CompareTag("Head") && Globals.currentLevel > 0 && Globals.currentLevel < 26 ) {
 			// The loss is scaled by frame time, so it varies with frame rate: at 1/60 s a head hit
 			// removes about 0.167 in levels 1 to 25 and half that elsewhere.
-			heart3.GetComponent<UISprite>().fillAmount -= 1 * Time.deltaTime / 0.1f;
+			currentHeart.GetComponent<UISprite>().fillAmount -= 1 * Time.deltaTime / 0.1f;
 			GetComponent<AudioSource>().PlayOneShot (HitAudio);
 			// Blood spawns at the first contact point; Collision.contacts must not be empty for
 			// this to work.
 			Instantiate (bloodEffect, collision.contacts[0].point, Quaternion.Euler (0,90,0));
 		} else if (collision.gameObject.CompareTag("Head")) {
-			heart3.GetComponent<UISprite>().fillAmount -= 1 * Time.deltaTime / 0.2f;
+			currentHeart.GetComponent<UISprite>().fillAmount -= 1 * Time.deltaTime / 0.2f;
 			GetComponent<AudioSource>().PlayOneShot (HitAudio);
 			Instantiate (bloodEffect, collision.contacts[0].point, Quaternion.Euler (0,90,0));
 		}
 
 
 		if (collision.gameObject.CompareTag("Chest") && Globals.currentLevel > 0 && Globals.currentLevel < 26) {
-			heart3.GetComponent<UISprite>().fillAmount -= 0.5f * Time.deltaTime / 0.1f;
+			currentHeart.GetComponent<UISprite>().fillAmount -= 0.5f * Time.deltaTime / 0.1f;
 			GetComponent<AudioSource>().PlayOneShot (HitAudio);
 			Instantiate (bloodEffect, collision.contacts[0].point, Quaternion.Euler (0,90,0));
 		} else if (collision.gameObject.CompareTag("Chest")) {
-			heart3.GetComponent<UISprite>().fillAmount -= 0.5f * Time.deltaTime / 0.2f;
+			currentHeart.GetComponent<UISprite>().fillAmount -= 0.5f * Time.deltaTime / 0.2f;
 			GetComponent<AudioSource>().PlayOneShot (HitAudio);
 			Instantiate (bloodEffect, collision.contacts[0].point, Quaternion.Euler (0,90,0));
 		}
 
 		if (collision.gameObject.CompareTag ("Legs") && Globals.currentLevel > 0 && Globals.currentLevel < 26) {
-			heart3.GetComponent<UISprite>().fillAmount -= 0.25f * Time.deltaTime / 0.1f;
+			currentHeart.GetComponent<UISprite>().fillAmount -= 0.25f * Time.deltaTime / 0.1f;
 			GetComponent<AudioSource>().PlayOneShot (HitAudio);
 			Instantiate (bloodEffect, collision.contacts[0].point, Quaternion.Euler (0,90,0));
 		} else if (collision.gameObject.CompareTag ("Legs")) {
-			heart3.GetComponent<UISprite>().fillAmount -= 0.25f * Time.deltaTime / 0.2f;
+			currentHeart.GetComponent<UISprite>().fillAmount -= 0.25f * Time.deltaTime / 0.2f;
 			GetComponent<AudioSource>().PlayOneShot (HitAudio);
 			Instantiate (bloodEffect, collision.contacts[0].point, Quaternion.Euler (0,90,0));
 		}

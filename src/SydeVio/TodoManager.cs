@@ -12,14 +12,14 @@ namespace SydeVio
     public class ToDoManager : MonoBehaviour {
 
         private int Arrows;
-        private GameObject TodOManager;
+        private GameObject hands;
         
 
 
 
         // Use this for initialization
         void Start() {
-            TodOManager = GameObject.Find("Hands");
+            hands = GameObject.Find("Hands");
             LanguageManager languageManager = LanguageManager.Instance;
             // The language is applied before any GetTextValue call, so every label below is read
             // in that language.
@@ -37,8 +37,8 @@ namespace SydeVio
                 GameObject.Find("WaveNumber").GetComponent<UILabel>().text = languageManager.GetTextValue("Wave")+" : " + (Globals.WaveNum + 1).ToString();
                 // Reads the arrow count from the bowAndArrow component on the object named
                 // "Hands"; that object must exist or this throws.
-                GameObject.Find("NumofArrow").GetComponent<UILabel>().text = "Arrows :" + TodOManager.GetComponent<bowAndArrow>().arrows;
-                GameObject.Find("NumofArrow").GetComponent<UILabel>().text = languageManager.GetTextValue("Arrows")+" : " + TodOManager.GetComponent<bowAndArrow>().arrows;
+                GameObject.Find("NumofArrow").GetComponent<UILabel>().text = "Arrows :" + hands.GetComponent<bowAndArrow>().arrows;
+                GameObject.Find("NumofArrow").GetComponent<UILabel>().text = languageManager.GetTextValue("Arrows")+" : " + hands.GetComponent<bowAndArrow>().arrows;
                 switch (Globals.currentLevel)
                 {
                         

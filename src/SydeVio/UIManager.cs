@@ -11,14 +11,14 @@ namespace SydeVio
         private int score, arrows;
         private float star1, star2, star3;
         private bool PopUp, levelUI = true;
-        private GameObject UiManager, healthStar3, healthStar2, healthStar1;
+        private GameObject hands, healthStar3, healthStar2, healthStar1;
         public int totalarrow, leftArrow;
         public AudioClip Failed, Complete;
         public static int StarCount, StarValue;
 
         void Start()
         {
-            UiManager = GameObject.Find("Hands");
+            hands = GameObject.Find("Hands");
             healthStar3 = GameObject.Find("Heart3");
             healthStar2 = GameObject.Find("Heart2");
             healthStar1 = GameObject.Find("Heart1");
@@ -27,7 +27,7 @@ namespace SydeVio
             // This captures the bow's arrow count before ResetScore runs, so on later waves the
             // star percentage is measured against the scene's starting arrows, not the count
             // carried over.
-            totalarrow = UiManager.GetComponent<bowAndArrow>().arrows;
+            totalarrow = hands.GetComponent<bowAndArrow>().arrows;
             ResetScore();
             // Level 1 starts with levelComplete set, while every other level starts cleared;
             // EnemySpawner1 presumably sets it later.
@@ -44,15 +44,15 @@ namespace SydeVio
             // Any other value of the key leaves the score untouched.
             if ((PlayerPrefs.GetInt("Countinue") == 1) && (Globals.currentLevel == 0))
             {
-                UiManager.GetComponent<bowAndArrow>().score = PlayerPrefs.GetInt("SurvivalScore", score);
+                hands.GetComponent<bowAndArrow>().score = PlayerPrefs.GetInt("SurvivalScore", score);
             }
             else if ((PlayerPrefs.GetInt("Countinue") == 1) && (Globals.currentLevel == 41))
             {
-                UiManager.GetComponent<bowAndArrow>().score = PlayerPrefs.GetInt("PracticeScore", score);
+                hands.GetComponent<bowAndArrow>().score = PlayerPrefs.GetInt("PracticeScore", score);
             }
             else if (PlayerPrefs.GetInt("Countinue") == 0)
             {
-                score = UiManager.GetComponent<bowAndArrow>().score;
+                score = hands.GetComponent<bowAndArrow>().score;
             }
         }
 
@@ -76,12 +76,12 @@ namespace SydeVio
         {
             if ((Globals.WaveNum == 1) || (Globals.WaveNum == 2))
             {
-                UiManager.GetComponent<bowAndArrow>().arrows = 0;
+                hands.GetComponent<bowAndArrow>().arrows = 0;
                 healthStar3.GetComponent<UISprite>().fillAmount = 0;
                 healthStar2.GetComponent<UISprite>().fillAmount = 0;
                 healthStar1.GetComponent<UISprite>().fillAmount = 0;
-                UiManager.GetComponent<bowAndArrow>().arrows += Globals.remainArrow;
-                UiManager.GetComponent<bowAndArrow>().score += Globals.remainScore;
+                hands.GetComponent<bowAndArrow>().arrows += Globals.remainArrow;
+                hands.GetComponent<bowAndArrow>().score += Globals.remainScore;
                 // Heart3 takes remainHealth, Heart2 remainHealth1 and Heart1 remainHealth2,
                 // matching the order in which the timers save star3, star2 and star1.
                 healthStar3.GetComponent<UISprite>().fillAmount += Globals.remainHealth;
@@ -92,7 +92,7 @@ namespace SydeVio
 
         public void showScore()
         {
-            score = UiManager.GetComponent<bowAndArrow>().score;
+            score = hands.GetComponent<bowAndArrow>().score;
             scoreText.text = score.ToString();
         }
 
@@ -102,7 +102,7 @@ namespace SydeVio
             // arrows field stays at its default of 0.
             if ((Globals.currentLevel > 0) && (Globals.currentLevel < 41))
             {
-                arrows = UiManager.GetComponent<bowAndArrow>().arrows;
+                arrows = hands.GetComponent<bowAndArrow>().arrows;
                 arrowText.text = arrows.ToString();
             }
         }

@@ -42,7 +42,7 @@ namespace SydeVio
 		private float mouseStartPosX;
 		public float displacement;
 		public GameObject PlayerHand;
-		Vector3 CurrentValue;
+		Vector3 CurrentPosition;
 		Vector3 CurrentRotation;
 
 		/// <summary>
@@ -81,7 +81,7 @@ namespace SydeVio
 
 			// Hand pose is saved once so it can be restored after each shot, since the hand is
 			// reparented to the arrow while pulling.
-			CurrentValue = PlayerHand.transform.position;
+			CurrentPosition = PlayerHand.transform.position;
 			CurrentRotation = PlayerHand.transform.eulerAngles;
 				
 		}
@@ -122,7 +122,7 @@ namespace SydeVio
 				shootArrow();
 
 				PlayerHand.transform.parent = null;
-				PlayerHand.transform.position = CurrentValue;
+				PlayerHand.transform.position = CurrentPosition;
 				PlayerHand.transform.eulerAngles = CurrentRotation;
 				// The next arrow appears after a delay so the fired one clears the bow first.
 				StartCoroutine("CreatArrow");
