@@ -5,7 +5,7 @@ namespace Host
 {
     /// <summary>
     /// Builds each scene in code from the objects that its scripts look up, with the scripts on them
-    /// and Inspector values that let each job run; art is blank. One file a scene.
+    /// and Inspector values that let its scripts run; art is blank. One file a scene.
     /// </summary>
     public static partial class Scenes
     {

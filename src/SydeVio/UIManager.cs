@@ -30,7 +30,7 @@ namespace SydeVio
             totalarrow = hands.GetComponent<bowAndArrow>().arrows;
             ResetScore();
             // Level 1 starts with levelComplete set, while every other level starts cleared;
-            // EnemySpawner1 presumably sets it later.
+            // the spawners set it later.
             if (Globals.currentLevel == 1)
             {
                 EnemySpawner1.levelComplete = true;
