@@ -84,7 +84,7 @@ namespace Host
             Add<BoxCollider>(ground, c => c.size = new Vector3(80, 1, 10));
             var gameManager = Obj("GameManager");
 
-            var player = Obj("Player", null, -8, -0.5f);
+            var player = Obj("Player", null, -8, GroundY);
             player.tag = "Player";
             player.transform.rotation = Quaternion.Euler(0, 90, 0);
             Add<SphereCollider>(Obj("Head", player, 0, 1.75f), c => c.radius = 0.25f).tag = "Head";
@@ -120,7 +120,7 @@ namespace Host
                 // Stacked on tower4 at x 1, where full pulls aimed 9, 19 and 29 degrees up strike.
                 // tower4 takes no arrow, but its own BullsEyeLife is what removes it: the last bullseye still
                 // finds itself when it looks for the three.
-                var tower = Obj("tower4", null, 1, -0.5f);
+                var tower = Obj("tower4", null, 1, GroundY);
                 Add<BullsEyeLife>(tower);
                 foreach (var (name, y) in new[] { ("BullsEyeA", 1.75f), ("BullsEyeB", 3.3f), ("BullsEyeC", 5) })
                 {
