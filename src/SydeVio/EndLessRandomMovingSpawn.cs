@@ -24,8 +24,8 @@ namespace SydeVio
 
 		private void Start()
 		{
-			this.lowerSpawn = true;
-			base.StartCoroutine("Spawner");
+			lowerSpawn = true;
+			StartCoroutine("Spawner");
 		}
 
 		private void Update()
@@ -34,11 +34,11 @@ namespace SydeVio
 			// frame.
 			if (GameObject.FindGameObjectWithTag("ArcherPlatform") != null || GameObject.FindGameObjectWithTag("BomberPlatform") != null || GameObject.FindGameObjectWithTag("NinjaPlatform") != null || GameObject.FindGameObjectWithTag("SpitterPlatform") != null || GameObject.FindGameObjectWithTag("SpearManPlatform") != null)
 			{
-				this.lowerSpawn = false;
+				lowerSpawn = false;
 			}
 			else
 			{
-				this.lowerSpawn = true;
+				lowerSpawn = true;
 			}
 		}
 
@@ -49,116 +49,116 @@ namespace SydeVio
 			while (true)
 			{
 				yield return new WaitForSeconds(1f);
-				if (this.lowerSpawn)
+				if (lowerSpawn)
 				{
-					this.Counter++;
+					Counter++;
 					// Delay per spawn is 1 + 8 s for passes 1-19, 1 + 5 s for 21-49 and 1 + 3 s
 					// for 51 and above. Counter values of exactly 20, 50 and 80 match no branch
 					// and spawn nothing on that pass.
-					if (this.Counter < 20)
+					if (Counter < 20)
 					{
 						yield return new WaitForSeconds(8f);
 						// Range(int, int) excludes the upper bound, so every index is valid. An
 						// empty easy array throws here.
-						int Enemynum = UnityEngine.Random.Range(0, this.easy.Length);
-						UnityEngine.Object.Instantiate(this.easy[Enemynum], base.transform.position, Quaternion.Euler(0f, 270f, 0f));
+						int Enemynum = UnityEngine.Random.Range(0, easy.Length);
+						Instantiate(easy[Enemynum], transform.position, Quaternion.Euler(0f, 270f, 0f));
 						// The spawn slot is recognised by exact float comparison of its position,
 						// so the spawner must sit at exactly (11,0), (22,0) or (18,1.6).
-						if (base.gameObject.transform.position.x == 11f && base.gameObject.transform.position.y == 0f)
+						if (gameObject.transform.position.x == 11f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.frontLower = true;
-							EndLessRandomMovingSpawn.backLower = false;
+							frontLower = true;
+							backLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 22f && base.gameObject.transform.position.y == 0f)
+						else if (gameObject.transform.position.x == 22f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.backLower = true;
-							EndLessRandomMovingSpawn.frontLower = false;
+							backLower = true;
+							frontLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 18f && base.gameObject.transform.position.y == 1.6f)
+						else if (gameObject.transform.position.x == 18f && gameObject.transform.position.y == 1.6f)
 						{
 							// Truncating Range(8f, 10f) gives 8 or 9, with 10 only if Range
 							// returns its upper bound exactly.
-							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
+							frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
 						}
 						// These flags are static and shared by every spawner, and they are cleared
 						// again on the same pass they are set.
-						EndLessRandomMovingSpawn.backLower = false;
-						EndLessRandomMovingSpawn.frontLower = false;
+						backLower = false;
+						frontLower = false;
 						EnemySpawner1.levelComplete = true;
 					}
-					else if (this.Counter > 20 && this.Counter < 50)
+					else if (Counter > 20 && Counter < 50)
 					{
-						UnityEngine.Debug.Log(this.Counter);
+						Debug.Log(Counter);
 						yield return new WaitForSeconds(5f);
-						int Enemynum = UnityEngine.Random.Range(0, this.easy.Length);
-						UnityEngine.Object.Instantiate(this.easy[Enemynum], base.transform.position, Quaternion.Euler(0f, 270f, 0f));
-						if (base.gameObject.transform.position.x == 11f && base.gameObject.transform.position.y == 0f)
+						int Enemynum = UnityEngine.Random.Range(0, easy.Length);
+						Instantiate(easy[Enemynum], transform.position, Quaternion.Euler(0f, 270f, 0f));
+						if (gameObject.transform.position.x == 11f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.frontLower = true;
-							EndLessRandomMovingSpawn.backLower = false;
+							frontLower = true;
+							backLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 22f && base.gameObject.transform.position.y == 0f)
+						else if (gameObject.transform.position.x == 22f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.backLower = true;
-							EndLessRandomMovingSpawn.frontLower = false;
+							backLower = true;
+							frontLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 18f && base.gameObject.transform.position.y == 1.6f)
+						else if (gameObject.transform.position.x == 18f && gameObject.transform.position.y == 1.6f)
 						{
-							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
-							UnityEngine.Debug.Log(EndLessRandomMovingSpawn.frontUpper);
+							frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
+							Debug.Log(frontUpper);
 						}
-						EndLessRandomMovingSpawn.backLower = false;
-						EndLessRandomMovingSpawn.frontLower = false;
+						backLower = false;
+						frontLower = false;
 						EnemySpawner1.levelComplete = true;
 					}
-					else if (this.Counter > 50 && this.Counter < 80)
+					else if (Counter > 50 && Counter < 80)
 					{
-						UnityEngine.Debug.Log(this.Counter);
+						Debug.Log(Counter);
 						yield return new WaitForSeconds(3f);
-						int Enemynum = UnityEngine.Random.Range(0, this.easy.Length);
-						UnityEngine.Object.Instantiate(this.easy[Enemynum], base.transform.position, Quaternion.Euler(0f, 270f, 0f));
-						if (base.gameObject.transform.position.x == 11f && base.gameObject.transform.position.y == 0f)
+						int Enemynum = UnityEngine.Random.Range(0, easy.Length);
+						Instantiate(easy[Enemynum], transform.position, Quaternion.Euler(0f, 270f, 0f));
+						if (gameObject.transform.position.x == 11f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.frontLower = true;
-							EndLessRandomMovingSpawn.backLower = false;
+							frontLower = true;
+							backLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 22f && base.gameObject.transform.position.y == 0f)
+						else if (gameObject.transform.position.x == 22f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.backLower = true;
-							EndLessRandomMovingSpawn.frontLower = false;
+							backLower = true;
+							frontLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 18f && base.gameObject.transform.position.y == 1.6f)
+						else if (gameObject.transform.position.x == 18f && gameObject.transform.position.y == 1.6f)
 						{
-							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
-							UnityEngine.Debug.Log(EndLessRandomMovingSpawn.frontUpper);
+							frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
+							Debug.Log(frontUpper);
 						}
-						EndLessRandomMovingSpawn.backLower = false;
-						EndLessRandomMovingSpawn.frontLower = false;
+						backLower = false;
+						frontLower = false;
 						EnemySpawner1.levelComplete = true;
 					}
-					else if (this.Counter > 80)
+					else if (Counter > 80)
 					{
-						UnityEngine.Debug.Log(this.Counter);
+						Debug.Log(Counter);
 						yield return new WaitForSeconds(3f);
-						int Enemynum = UnityEngine.Random.Range(0, this.easy.Length);
-						UnityEngine.Object.Instantiate(this.easy[Enemynum], base.transform.position, Quaternion.Euler(0f, 270f, 0f));
-						if (base.gameObject.transform.position.x == 11f && base.gameObject.transform.position.y == 0f)
+						int Enemynum = UnityEngine.Random.Range(0, easy.Length);
+						Instantiate(easy[Enemynum], transform.position, Quaternion.Euler(0f, 270f, 0f));
+						if (gameObject.transform.position.x == 11f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.frontLower = true;
-							EndLessRandomMovingSpawn.backLower = false;
+							frontLower = true;
+							backLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 22f && base.gameObject.transform.position.y == 0f)
+						else if (gameObject.transform.position.x == 22f && gameObject.transform.position.y == 0f)
 						{
-							EndLessRandomMovingSpawn.backLower = true;
-							EndLessRandomMovingSpawn.frontLower = false;
+							backLower = true;
+							frontLower = false;
 						}
-						else if (base.gameObject.transform.position.x == 18f && base.gameObject.transform.position.y == 1.6f)
+						else if (gameObject.transform.position.x == 18f && gameObject.transform.position.y == 1.6f)
 						{
-							EndLessRandomMovingSpawn.frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
-							UnityEngine.Debug.Log(EndLessRandomMovingSpawn.frontUpper);
+							frontUpper = (int)UnityEngine.Random.Range(8f, 10f);
+							Debug.Log(frontUpper);
 						}
-						EndLessRandomMovingSpawn.backLower = false;
-						EndLessRandomMovingSpawn.frontLower = false;
+						backLower = false;
+						frontLower = false;
 						EnemySpawner1.levelComplete = true;
 					}
 				}

@@ -19,8 +19,8 @@ namespace SydeVio
 			if (Input.GetKey(KeyCode.Escape) && TransBGStatus.IsBackGroundFalse == false)
 			{
 				TransBGStatus.IsBackGroundFalse = true;
-				this.buttonClickno = 1;
-				base.StartCoroutine("TweenTimer");
+				buttonClickno = 1;
+				StartCoroutine("TweenTimer");
 			}
 		}
 
@@ -29,27 +29,27 @@ namespace SydeVio
 			if (TransBGStatus.IsBackGroundFalse == false)
 			{
 				TransBGStatus.IsBackGroundFalse = true;
-				this.buttonClickno = 1;
-				base.StartCoroutine("TweenTimer");
+				buttonClickno = 1;
+				StartCoroutine("TweenTimer");
 			}
 		}
 
 		public void ReplayButtonClicked()
 		{
-			this.buttonClickno = 2;
-			base.StartCoroutine("TweenTimer");
+			buttonClickno = 2;
+			StartCoroutine("TweenTimer");
 		}
 
 		public void HomeButtonClicked()
 		{
-			this.buttonClickno = 3;
-			base.StartCoroutine("TweenTimer");
+			buttonClickno = 3;
+			StartCoroutine("TweenTimer");
 		}
 
 		public void ResumeButtonClicked()
 		{
-			this.buttonClickno = 4;
-			base.StartCoroutine("TweenTimer");
+			buttonClickno = 4;
+			StartCoroutine("TweenTimer");
 		}
 
 		/// <summary>
@@ -59,79 +59,25 @@ namespace SydeVio
 		private IEnumerator TweenTimer()
 		{
 			yield return new WaitForSeconds(0f);
-			switch (this.buttonClickno)
+			switch (buttonClickno)
 			{
 			// Opening: slide the box to the origin, pulse the heading to 1.2 and back, then pulse
 			// the three buttons together.
 			case 1:
 				yield return new WaitForSeconds(0f);
-				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash(new object[]
-				{
-					"position",
-					new Vector3(0f, 0f, 0f),
-					"time",
-					0.4f
-				}));
+				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.4f));
 				yield return new WaitForSeconds(0.4f);
-				iTween.ScaleTo(GameObject.Find("PauseHeading"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1.2f, 1.2f, 1.2f),
-					"time",
-					0.4f
-				}));
+				iTween.ScaleTo(GameObject.Find("PauseHeading"), iTween.Hash("scale", new Vector3(1.2f, 1.2f, 1.2f), "time", 0.4f));
 				yield return new WaitForSeconds(0.2f);
-				iTween.ScaleTo(GameObject.Find("PauseHeading"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1f, 1f, 1f),
-					"time",
-					0.4f
-				}));
+				iTween.ScaleTo(GameObject.Find("PauseHeading"), iTween.Hash("scale", new Vector3(1f, 1f, 1f), "time", 0.4f));
 				yield return new WaitForSeconds(0.4f);
-				iTween.ScaleTo(GameObject.Find("PReplayButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1.2f, 1.2f, 1.2f),
-					"time",
-					0.4f
-				}));
-				iTween.ScaleTo(GameObject.Find("PResumeButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1.2f, 1.2f, 1.2f),
-					"time",
-					0.4f
-				}));
-				iTween.ScaleTo(GameObject.Find("PHomeButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1.2f, 1.2f, 1.2f),
-					"time",
-					0.4f
-				}));
+				iTween.ScaleTo(GameObject.Find("PReplayButton"), iTween.Hash("scale", new Vector3(1.2f, 1.2f, 1.2f), "time", 0.4f));
+				iTween.ScaleTo(GameObject.Find("PResumeButton"), iTween.Hash("scale", new Vector3(1.2f, 1.2f, 1.2f), "time", 0.4f));
+				iTween.ScaleTo(GameObject.Find("PHomeButton"), iTween.Hash("scale", new Vector3(1.2f, 1.2f, 1.2f), "time", 0.4f));
 				yield return new WaitForSeconds(0.2f);
-				iTween.ScaleTo(GameObject.Find("PReplayButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1f, 1f, 1f),
-					"time",
-					0.4f
-				}));
-				iTween.ScaleTo(GameObject.Find("PResumeButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1f, 1f, 1f),
-					"time",
-					0.4f
-				}));
-				iTween.ScaleTo(GameObject.Find("PHomeButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(1f, 1f, 1f),
-					"time",
-					0.4f
-				}));
+				iTween.ScaleTo(GameObject.Find("PReplayButton"), iTween.Hash("scale", new Vector3(1f, 1f, 1f), "time", 0.4f));
+				iTween.ScaleTo(GameObject.Find("PResumeButton"), iTween.Hash("scale", new Vector3(1f, 1f, 1f), "time", 0.4f));
+				iTween.ScaleTo(GameObject.Find("PHomeButton"), iTween.Hash("scale", new Vector3(1f, 1f, 1f), "time", 0.4f));
 				yield return new WaitForSeconds(0.4f);
 				break;
 			// Replay and Home zero the carried-over wave, score, arrows and health before leaving
@@ -144,13 +90,7 @@ namespace SydeVio
 				Globals.remainHealth1 = 0f;
 				Globals.remainHealth2 = 0f;
 				yield return new WaitForSeconds(0f);
-				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash(new object[]
-				{
-					"position",
-					new Vector3(0f, 2f, 0f),
-					"time",
-					0.4f
-				}));
+				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash("position", new Vector3(0f, 2f, 0f), "time", 0.4f));
 				yield return new WaitForSeconds(0.4f);
 				// The scene name is built from the level number, for example level 3 loads "Level
 				// 3".
@@ -164,13 +104,7 @@ namespace SydeVio
 				Globals.remainHealth1 = 0f;
 				Globals.remainHealth2 = 0f;
 				yield return new WaitForSeconds(0f);
-				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash(new object[]
-				{
-					"position",
-					new Vector3(0f, -2f, 0f),
-					"time",
-					0.4f
-				}));
+				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash("position", new Vector3(0f, -2f, 0f), "time", 0.4f));
 				// Waits 0.8 s although the slide takes 0.4 s, so the box has fully left before
 				// StartScene loads.
 				yield return new WaitForSeconds(0.8f);
@@ -180,42 +114,12 @@ namespace SydeVio
 			// flag only at the end so the dialog cannot be reopened mid-animation.
 			case 4:
 				yield return new WaitForSeconds(0f);
-				iTween.ScaleTo(GameObject.Find("PauseHeading"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(0f, 0f, 0f),
-					"time",
-					0.4f
-				}));
-				iTween.ScaleTo(GameObject.Find("PReplayButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(0f, 0f, 0f),
-					"time",
-					0.4f
-				}));
-				iTween.ScaleTo(GameObject.Find("PResumeButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(0f, 0f, 0f),
-					"time",
-					0.4f
-				}));
-				iTween.ScaleTo(GameObject.Find("PHomeButton"), iTween.Hash(new object[]
-				{
-					"scale",
-					new Vector3(0f, 0f, 0f),
-					"time",
-					0.4f
-				}));
+				iTween.ScaleTo(GameObject.Find("PauseHeading"), iTween.Hash("scale", new Vector3(0f, 0f, 0f), "time", 0.4f));
+				iTween.ScaleTo(GameObject.Find("PReplayButton"), iTween.Hash("scale", new Vector3(0f, 0f, 0f), "time", 0.4f));
+				iTween.ScaleTo(GameObject.Find("PResumeButton"), iTween.Hash("scale", new Vector3(0f, 0f, 0f), "time", 0.4f));
+				iTween.ScaleTo(GameObject.Find("PHomeButton"), iTween.Hash("scale", new Vector3(0f, 0f, 0f), "time", 0.4f));
 				yield return new WaitForSeconds(0.4f);
-				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash(new object[]
-				{
-					"position",
-					new Vector3(0f, -2f, 0f),
-					"time",
-					0.4f
-				}));
+				iTween.MoveTo(GameObject.Find("DialougeBoxPause"), iTween.Hash("position", new Vector3(0f, -2f, 0f), "time", 0.4f));
 				yield return new WaitForSeconds(0.4f);
 				TransBGStatus.IsBackGroundFalse = false;
 				break;

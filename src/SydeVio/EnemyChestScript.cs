@@ -16,20 +16,20 @@ namespace SydeVio
 		{
 			// The value is static, so every chest shares it, and each Start resets it to 100,
 			// which means one chest hit kills.
-			EnemyChestScript.health = 100;
-			this.rootObject = base.transform.root.gameObject;
+			health = 100;
+			rootObject = transform.root.gameObject;
 			// The collider starts disabled, so hits only register once something else turns it on.
-			base.gameObject.GetComponent<BoxCollider>().enabled = false;
+			gameObject.GetComponent<BoxCollider>().enabled = false;
 		}
 
 		private void OnCollisionEnter(Collision coll)
 		{
-			UnityEngine.Debug.Log(EnemyChestScript.health);
+			Debug.Log(health);
 			if (coll.gameObject.tag == "Arrow")
 			{
 				coll.gameObject.GetComponent<BoxCollider>().enabled = false;
-				coll.transform.parent = base.gameObject.transform;
-				this.rootObject.GetComponent<EnemyHealth>().enemyHealthValue -= EnemyChestScript.health;
+				coll.transform.parent = gameObject.transform;
+				rootObject.GetComponent<EnemyHealth>().enemyHealthValue -= health;
 			}
 		}
 	}

@@ -13,20 +13,20 @@ namespace SydeVio
 
 		private void Start()
 		{
-			EnemyHeadScript.health = 100;
-			this.rootObject = base.transform.root.gameObject;
-			base.gameObject.GetComponent<SphereCollider>().enabled = false;
+			health = 100;
+			rootObject = transform.root.gameObject;
+			gameObject.GetComponent<SphereCollider>().enabled = false;
 		}
 
 		private void OnCollisionEnter(Collision coll)
 		{
 			if (coll.gameObject.tag == "Arrow")
 			{
-				coll.transform.parent = base.gameObject.transform;
+				coll.transform.parent = gameObject.transform;
 				// The head collider turns off after the first arrow so that one head can only take
 				// damage once.
-				base.gameObject.GetComponent<SphereCollider>().enabled = false;
-				this.rootObject.GetComponent<EnemyHealth>().enemyHealthValue -= EnemyHeadScript.health;
+				gameObject.GetComponent<SphereCollider>().enabled = false;
+				rootObject.GetComponent<EnemyHealth>().enemyHealthValue -= health;
 			}
 		}
 	}

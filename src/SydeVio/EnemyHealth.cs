@@ -15,18 +15,18 @@ namespace SydeVio
 
 		private void Start()
 		{
-			this.enemyHealthValue = 100;
-			this.anim = base.GetComponent<Animator>();
+			enemyHealthValue = 100;
+			anim = GetComponent<Animator>();
 		}
 
 		private void Update()
 		{
 			// This keeps firing every frame while health is at or below 0, calling Destroy again
 			// each time until the 1 s delay runs out.
-			if (this.enemyHealthValue <= 0)
+			if (enemyHealthValue <= 0)
 			{
-				this.anim.SetBool("IsDead", true);
-				UnityEngine.Object.Destroy(base.gameObject, 1f);
+				anim.SetBool("IsDead", true);
+				Destroy(gameObject, 1f);
 			}
 		}
 
@@ -34,8 +34,8 @@ namespace SydeVio
 		{
 			if (coll.gameObject.tag == "Arrow")
 			{
-				this.anim.SetBool("IsHit", true);
-				base.StartCoroutine("HitTimer");
+				anim.SetBool("IsHit", true);
+				StartCoroutine("HitTimer");
 			}
 		}
 
@@ -46,8 +46,7 @@ namespace SydeVio
 		private IEnumerator HitTimer()
 		{
 			yield return new WaitForSeconds(0.75f);
-			this.anim.SetBool("IsHit", false);
-			yield break;
+			anim.SetBool("IsHit", false);
 		}
 	}
 }
